@@ -8,7 +8,7 @@ namespace eCAM.Core
     /// Holds one deployment's settings in mutable static fields. setCurrentBuildConfigData copies
     /// the choice of CurrentBuild into them, so read them only after it has run.
     /// </summary>
-    public static class AppConfigurations
+    public static partial class AppConfigurations
     {
 
         /// <summary>
@@ -184,6 +184,9 @@ namespace eCAM.Core
             DortarelDev,
             DortarelLive,
             DomesticDev2,
+            ABFendaviaHall,
+            Limerick,
+            EastRenvalin,
         }
 
         public enum eCAMLocalization

@@ -6,7 +6,7 @@ using System.Linq;
 using eCAM.Core.Helpers;
 using eCAM.Core.Models;
 
-using ECam.Store;
+using eCAM.Core.Helpers;
 
 using eCAM.Core.Models.Evidence;
 

@@ -261,7 +261,8 @@ namespace eCAM.Core
             AllowSignOffReportPreview,
             CymedorSignOff,
             TheZenrolioSignOff,
-            SortSectionsByName
+            SortSectionsByName,
+            NorthJalberelSignOff
         }
     }
 }

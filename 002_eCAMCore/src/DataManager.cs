@@ -2,7 +2,7 @@ using eCAM.Core.Helpers;
 using eCAM.Core.Models;
 using eCAM.Core.Models.Domain;
 using eCAM.Core.Models.Evidence;
-using eCAM.Core.Models.Questions;
+using eCAM.Core.Models;
 using eCAM.Core.Models.Registration;
 using Newtonsoft.Json;
 using System;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using SQLite;
 using eCAM.Core;
-using Amoenus.PclTimer;
+using eCAM.Core;
 
 namespace eCAM.Core
 {

@@ -19,7 +19,7 @@ namespace eCAM.Core
         /// <summary>
         /// Raw SOAP payloads are kept as bytes, grouped by request type and tagged with an index.
         /// </summary>
-        void saveDataByType(byte[] input, DBConstants.SOAP_REQ inputType, string index);
+        void saveDataByType(byte[] input, DBConstants.SOAP_REQ inputType, string index = null);
         void saveDataFailedReaudit(string input, string index);
         void deleteTableByType(DBConstants.SOAP_REQ inputType);
         List<RawData> getDataByType(DBConstants.SOAP_REQ inputType);

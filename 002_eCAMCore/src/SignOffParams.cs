@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using eCAM.Core.Domain;
+using eCAM.Core.Models.Domain;
 
 namespace eCAM.Core
 {

@@ -6,7 +6,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.Xml;
 using System.Xml.Serialization;
-using eCAM.Core.Utility;
+using eCAM.Core.Helpers;
 using System.Linq;
 
 namespace eCAM.Core
@@ -396,10 +396,10 @@ namespace eCAM.Core
                 try
 
                 {
-                    // Normal upload mode sends the audit to the queue endpoint; any other mode
+                    // Queue upload mode sends the audit to the queue endpoint; any other mode
                     // uploads directly. The file name in both cases is the audit type followed by
                     // the ward id.
-                    if (AppConfigurations.UploadType == AppConfigurations.eCAMUpDownload.Normal)
+                    if (AppConfigurations.UploadType == AppConfigurations.eCAMUpload.Queue)
                     {
                         Response = UploadeCAMAuditToQueue(AppConfigurations.AppID,
                             compressedWCollection,
@@ -644,7 +644,7 @@ namespace eCAM.Core
                 // Data is narrowed to a single hospital only in Normal sync mode with a hospital
                 // selected; otherwise the hospital code "0" is used and the trust-wide requests
                 // run.
-                bool isWardsForHospital = (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Normal) && (SelectedHospital != null);
+                bool isWardsForHospital = (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.HospitalBased) && (SelectedHospital != null);
                 string hospitalCode = isWardsForHospital ? SelectedHospital.hospitalCode : "0";
 
                 // A full hierarchy with wards is requested when the ward table is empty or a full
@@ -702,7 +702,7 @@ namespace eCAM.Core
                 Status = string.Format("Downloading Re-Audits");
                 DataManager.Instance.requestReAudits();
 
-                if (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Normal)
+                if (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.HospitalBased)
                 {
                     Status = string.Format("Downloading Hospitals"); ;
                     DataManager.Instance.GetHierarchyHospitals();

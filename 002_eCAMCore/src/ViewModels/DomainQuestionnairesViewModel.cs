@@ -3,7 +3,7 @@ using System.Linq;
 using System;
 using eCAM.Core.Models;
 using eCAM.Core.Models.Domain;
-using eCAM.Core.Models.DefectsCollection;
+using eCAM.Core.Models.DomainsCollection;
 
 namespace eCAM.Core.ViewModels
 {

@@ -4,10 +4,10 @@ using System.Collections.Generic;
 using eCAM.Core.Abstract;
 
 using System.Linq;
-using Amoenus.PclTimer;
+using eCAM.Core;
 using System.Threading;
 using Newtonsoft.Json;
-using eCAM.Core.Interfaces;
+using eCAM.Core.Abstract;
 
 namespace eCAM.Core.Helpers.Base
 {

@@ -1,9 +1,10 @@
 using System.Xml.Serialization;
-using Domain = eCAM.Core.Models.Domains.Domain;
 
 
 namespace eCAM.Core.Models.DomainsCollection
 {
+    using Domain = eCAM.Core.Models.Domains.Domain;
+
     /// <summary>
     /// Root and child elements share the name Domain, mirroring QuestionnaireCollection.
     /// </summary>

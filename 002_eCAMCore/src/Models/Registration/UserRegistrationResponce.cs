@@ -15,8 +15,8 @@ namespace eCAM.Core.Models.Registration
 
         public UserRegistrationResponce(InfectionControl_DemoUserRegistration res)
         {
-            Message = res.Message;
-            Registered = res.Registered;
+            Message = res.Messagek__BackingField;
+            Registered = res.Registeredk__BackingField;
         }
         public string Message { get; set; }
         public bool Registered { get; set; }

@@ -60,6 +60,7 @@ namespace Renralia.WCF.Synapse {
     }
 }
 
+namespace Renralia.Services.ClientConnector {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ServiceModel.ServiceContractAttribute(ConfigurationName="IInfectionControl")]
 public interface IInfectionControl {
@@ -193,4 +194,5 @@ public interface IInfectionControl {
     System.IAsyncResult BeginGetAnswers(System.Guid fkHierarchyId, System.Guid fkLocationId, int fkEntryPeriodId, System.AsyncCallback callback, object asyncState);
     
     Renralia.WCF.Synapse.VM.InfectionControl_Answer[] EndGetAnswers(System.IAsyncResult result);
+}
 }

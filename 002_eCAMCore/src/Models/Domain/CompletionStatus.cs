@@ -1,0 +1,9 @@
+namespace eCAM.Core.Models.Domain
+{
+    public enum CompletionStatus
+    {
+        NotStarted,
+        Completed,
+        Skipped
+    }
+}
