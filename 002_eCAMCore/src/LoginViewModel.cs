@@ -63,9 +63,9 @@ namespace eCAM.Core
                 userList = (UserCollection)DataManager.Instance.mCache.mHierarchy[0];//legacy eCAM
             }
             
-            // In optimised mode userList.User is only set when a user was found; this loop relies
-            // on that array being present.
-            foreach (User mUser in userList.User)
+            // In optimised mode userList.User is only set when a user was found; an unknown user
+            // leaves nothing to match.
+            foreach (User mUser in userList.User ?? new User[0])
             {
                 // Matching ignores case and trims the typed name, but not the stored name, so a
                 // stored name with surrounding spaces never matches.

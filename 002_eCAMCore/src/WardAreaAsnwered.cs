@@ -95,13 +95,11 @@ namespace eCAM.Core
             {
                 string estatesActual, estatesMax, facilitiesActual, facilitiesMax, nursingActual, nursingMax;
                 string environmentalActual, environmentalMax, portersActual, portersMax, bedsActual, bedsMax;
-                // The out arguments are not in the same order for every team. Facilities and
-                // estates pass max before actual, while porters and beds pass actual before max.
-                // Match each position to the parameter list of getAreaScores before reordering
-                // anything.
+                // Every team passes max before actual, as the parameters of getAreaScores are
+                // ordered.
                 inputAreaAudited.getAreaScores(out facilitiesMax, out facilitiesActual, out estatesMax, out estatesActual,
                                                 out nursingMax, out nursingActual, out environmentalMax, out environmentalActual,
-                                                out portersActual, out portersMax, out bedsActual, out bedsMax);
+                                                out portersMax, out portersActual, out bedsMax, out bedsActual);
                 estatesActualScore = estatesActual;
                 estatesMaxScore = estatesMax;
                 facilitiesActualScore = facilitiesActual;
