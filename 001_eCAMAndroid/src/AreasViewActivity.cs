@@ -7,13 +7,10 @@ using Android.Views;
 using Android.Widget;
 using eCAM.Android.ListAdapters;
 using eCAM.Android.Views;
-using eCAM.Android.Views.Basic_Elements;
 using eCAM.Core;
-using eCAM.Core.EventArguments;
 using eCAM.Core.Helpers;
 using static eCAM.Core.Localisation;
 using eCAM.Core.Models;
-using Microsoft.AppCenter.Analytics;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -147,7 +144,7 @@ namespace eCAM.Android
 
             // The HUD stays visible until ReloadAdapter sees both background tasks finished and
             // the list layout settled.
-            ShowHUD($"Loading {LocalisationStrings[Localisation.LocalisationString.localisation_Area_key]}s");
+            ShowHUD($"Loading {LocalisationStrings[Localisation.localisation_Area_key]}s");
 
             // This is the recreation path, for example after rotation. The saved values are
             // restored on a background task, and the area list is still reloaded below.
@@ -219,7 +216,7 @@ namespace eCAM.Android
             RestoringDataTSK = Task.Run(() =>
                                             {
                                                 if ( !IsLoadingRoomTSKRunning )
-                                                    ShowHUD($"Loading {LocalisationStrings[Localisation.LocalisationString.localisation_Area_key]}s");
+                                                    ShowHUD($"Loading {LocalisationStrings[Localisation.localisation_Area_key]}s");
 
                                                 if ( !string.IsNullOrEmpty(mWardArea) )
                                                     {
@@ -327,7 +324,7 @@ namespace eCAM.Android
 
             if ( _newRoomAudited != null )
                 {
-                ShowHUD($"Loading {LocalisationStrings[Localisation.LocalisationString.localisation_Area_key]}s");
+                ShowHUD($"Loading {LocalisationStrings[Localisation.localisation_Area_key]}s");
 
                 ViewModel.isBusy = true;
                 // The cached result is cleared before it is applied, so a later resume does not
@@ -447,7 +444,7 @@ namespace eCAM.Android
             }
         void LoadRooms ()
             {
-            ShowHUD($"Loading {LocalisationStrings[Localisation.LocalisationString.localisation_Area_key]}s");
+            ShowHUD($"Loading {LocalisationStrings[Localisation.localisation_Area_key]}s");
 
             ViewModel.isBusy = true;
 
@@ -665,7 +662,7 @@ There {s1} {rm_haveAuditedButNotSubmited} {rm} that {s2} partially audited and w
             {
             if ( !ShouldSignOff )
                 {
-                if ( DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.WF208) )
+                if ( DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.AllowSignOffReportPreview) )
                     {
                     SelectSignOffMode(WardAreas_Compressed , curWard_Compressed , curWard);
                     return;
@@ -745,7 +742,7 @@ There {s1} {rm_haveAuditedButNotSubmited} {rm} that {s2} partially audited and w
             ViewModel.isBusy = false;
             AlertDialog.Builder dialog = new AlertDialog.Builder(_Context);
             dialog.SetTitle(AppConfigurations.ApplicationTitle);
-            dialog.SetMessage(($@"{LocalisationStrings[Localisation.LocalisationString.localisation_Ward_key]}/{LocalisationStrings[Localisation.LocalisationString.localisation_Area_key]} data missing or not available for auditing.
+            dialog.SetMessage(($@"{LocalisationStrings[Localisation.localisation_Ward_key]}/{LocalisationStrings[Localisation.localisation_Area_key]} data missing or not available for auditing.
 
 Try to 'Load Configuration Data' from the login screen and try again.
 If the issue still exist , contact your IT administrator for help"));
@@ -760,7 +757,7 @@ If the issue still exist , contact your IT administrator for help"));
             {
             AlertDialog.Builder dialog = new AlertDialog.Builder(_Context);
             dialog.SetTitle(AppConfigurations.ApplicationTitle);
-            dialog.SetMessage(($@"{LocalisationStrings[Localisation.LocalisationString.localisation_Ward_key]} data missing or not available for auditing.
+            dialog.SetMessage(($@"{LocalisationStrings[Localisation.localisation_Ward_key]} data missing or not available for auditing.
 
 Try to 'Load Configuration Data' from the login screen and try again.
 If the issue still exist , contact your IT administrator for help"));
@@ -894,7 +891,7 @@ If the issue still exist , contact your IT administrator for help"));
                                             // null and the null is serialised as it is. Duplicate
                                             // IDs make SingleOrDefault throw.
                                             var _tmp = ViewModel.mWardArea.Where(X => X.pkWardAreaId == model.Id).SingleOrDefault();
-                                            if ( AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Sync_Now )
+                                            if ( AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised )
                                                 {
                                                 var tmp = await ViewModel.LoadAreaWithQuestionData(_tmp).ConfigureAwait(false);
                                                 _tmp = tmp;
@@ -947,7 +944,7 @@ If the issue still exist , contact your IT administrator for help"));
             string skippedReason = ViewModel.getSkippedReason(curRoom.pkWardAreaId);
             AlertDialog.Builder dialog = new AlertDialog.Builder(_Context);
             dialog.SetTitle(AppConfigurations.ApplicationTitle);
-            dialog.SetMessage($"{LocalisationStrings[Localisation.LocalisationString.localisation_Area_key]} skipped. Reason for skipping:\n\n{skippedReason}");
+            dialog.SetMessage($"{LocalisationStrings[Localisation.localisation_Area_key]} skipped. Reason for skipping:\n\n{skippedReason}");
             // "Audit" starts a fresh audit of the skipped area, not a resumed one.
             dialog.SetPositiveButton("Audit" , (senderAlert , args) =>
             {

@@ -190,7 +190,7 @@ public class EvidenceImageAdapter : CheckBoxItemAdapter
 
             // Count > 1 means the capture entry plus at least one photo, so SingleOnly mode blocks
             // a second capture.
-            if (AppConfigurations.EvidenceCaptureType == AppConfigurations.eCAMEvidenceCapture.SingleOnly && Items.Count > 1)
+            if (AppConfigurations.EvidenceCaptureType == AppConfigurations.eCAMEvidenceCapture.Single && Items.Count > 1)
             {
                 RoomQuestionnaireActivity ctrl = this.Controller as RoomQuestionnaireActivity;
                 ctrl.ShowAlertOk("Only one evidence per rectification group is alowed.");

@@ -6,7 +6,6 @@ using Android.Support.V7.Widget;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using eCAM.Android.Helpers;
 using eCAM.Android.ListViewAdapters;
 using eCAM.Core;
 using eCAM.Core.Abstract;
