@@ -47,11 +47,11 @@ namespace Android.Content
         public virtual Resources Resources => Device.Resources;
         public virtual string PackageName => Device.PackageName;
         public virtual PackageManager PackageManager => Device.PackageManager;
-        /// <summary>As on Xamarin, the same folder as Environment.SpecialFolder.Personal.</summary>
-        public virtual Java.IO.File FilesDir => Dir(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
-        public virtual Java.IO.File CacheDir => Dir(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".cache"));
+        /// <summary>As on Xamarin, Environment.SpecialFolder.Personal unless the device sets Device.FilesPath.</summary>
+        public virtual Java.IO.File FilesDir => Dir(Android.Device.FilesPath);
+        public virtual Java.IO.File CacheDir => Dir(Path.Combine(Android.Device.FilesPath, ".cache"));
         public virtual Java.IO.File GetExternalFilesDir(string type)
-            => Dir(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "external", type ?? ""));
+            => Dir(Path.Combine(Android.Device.FilesPath, "external", type ?? ""));
         public string GetString(int resId) => Resources.GetString(resId);
 
         static Java.IO.File Dir(string path)

@@ -54,6 +54,9 @@ namespace Android
 {
     public sealed class Device : IDisposable
     {
+        /// <summary>The app's files folder (Context.FilesDir); tests point it at a folder of their own.</summary>
+        public static string FilesPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
         static volatile Device current, last;
 
         /// <summary>The running device, or null.</summary>

@@ -1,0 +1,42 @@
+using System;
+using Android.App;
+using Android.Runtime;
+using eCAM.Android.Platform;
+using eCAM.Core;
+
+namespace eCAM.Android
+{
+    /// <summary>
+    /// The app's start: applies the settings (ECAM_CONFIG picks the build, ECAM_SERVER the server
+    /// the services are reached on) and registers the platform services and the SOAP proxies.
+    /// </summary>
+    [Application]
+    public class MainApplication : Application
+    {
+        public MainApplication(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        public override void OnCreate()
+        {
+            base.OnCreate();
+
+            string config = Environment.GetEnvironmentVariable("ECAM_CONFIG");
+            if (!string.IsNullOrEmpty(config))
+            {
+                AppConfigurations.SetActiveBuildFromURL(config, null);
+            }
+            else
+            {
+                AppConfigurations.setCurrentBuildConfigData();
+            }
+            AppConfigurations.SynapseURL = GenericMethods.ServerURL(AppConfigurations.SynapseURL);
+
+            GenericMethods genericMethods = new GenericMethods();
+            ServiceContainer.Register<IGenericMethods>(() => genericMethods);
+            ServiceContainer.Register<IImageConversion>(() => new ImageConversion());
+            genericMethods.SetHierarchy2Reference();
+            genericMethods.SetSynch2Reference();
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace eCAM.Tests.Support
+{
+    /// <summary>
+    /// The stand-in trust services, started once for the test run on a free loopback port, and the
+    /// settings the app's start reads (ECAM_SERVER, ECAM_CONFIG). The app's files (its database)
+    /// go to a folder of the run's own.
+    /// </summary>
+    public static class TestServer
+    {
+        static readonly Lazy<string> url = new Lazy<string>(Start);
+
+        public static string Url => url.Value;
+
+        public static readonly string FilesPath = Path.Combine(Path.GetTempPath(), "ecam-tests-" + Guid.NewGuid().ToString("N"));
+
+        static TestServer()
+        {
+            global::Android.Device.FilesPath = FilesPath;
+        }
+
+        /// <summary>Server running and settings applied; the app's start reads them when a device starts.</summary>
+        public static void Use(string config = "DomesticDev")
+        {
+            Environment.SetEnvironmentVariable("ECAM_SERVER", Url);
+            Environment.SetEnvironmentVariable("ECAM_CONFIG", config);
+        }
+
+        /// <summary>GET of one of the stand-in's inspection pages, e.g. /stub/uploads.</summary>
+        public static string Get(string path)
+        {
+            using (var client = new WebClient()) return client.DownloadString(Url + path);
+        }
+
+        public static string Post(string path)
+        {
+            using (var client = new WebClient()) return client.UploadString(Url + path, "");
+        }
+
+        static string Start()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "eCAM.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            string dll = Path.Combine(root, "stubs", "Server", "bin", "Debug", "net10.0", "Server.dll");
+            var info = new ProcessStartInfo("dotnet", $"\"{dll}\" --port {port} --runtime \"{Path.Combine(FilesPath, "server")}\"")
+            {
+                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
+            };
+            var process = Process.Start(info);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch { } };
+            var ready = new ManualResetEventSlim();
+            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("Stand-in trust services")) ready.Set(); };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            if (!ready.Wait(TimeSpan.FromSeconds(60))) throw new InvalidOperationException("The stand-in server did not start: " + dll);
+            return "http://127.0.0.1:" + port;
+        }
+    }
+}
