@@ -95,6 +95,132 @@ namespace eCAM.Android
 			// aapt resource value: 0x7F05000E
 			public const int txtViewLarge = 2131034126;
 			
+			// aapt resource value: 0x7F050100
+			public const int btnLoadData = 2131034368;
+			
+			// aapt resource value: 0x7F050101
+			public const int btnLogin = 2131034369;
+			
+			// aapt resource value: 0x7F050102
+			public const int btnSynch = 2131034370;
+			
+			// aapt resource value: 0x7F050103
+			public const int txtPassword = 2131034371;
+			
+			// aapt resource value: 0x7F050104
+			public const int txtSynchStatus = 2131034372;
+			
+			// aapt resource value: 0x7F050105
+			public const int txtUserName = 2131034373;
+			
+			// aapt resource value: 0x7F050300
+			public const int btnQuestionDone = 2131034880;
+			
+			// aapt resource value: 0x7F050301
+			public const int btnSaveRoom = 2131034881;
+			
+			// aapt resource value: 0x7F050302
+			public const int btnSaveLater = 2131034882;
+			
+			// aapt resource value: 0x7F050303
+			public const int btnSkipRoom = 2131034883;
+			
+			// aapt resource value: 0x7F050304
+			public const int chkActionsCompleted = 2131034884;
+			
+			// aapt resource value: 0x7F050305
+			public const int chkTeamFail = 2131034885;
+			
+			// aapt resource value: 0x7F050306
+			public const int imgLarge = 2131034886;
+			
+			// aapt resource value: 0x7F050307
+			public const int llActions = 2131034887;
+			
+			// aapt resource value: 0x7F050308
+			public const int llRoomButtons = 2131034888;
+			
+			// aapt resource value: 0x7F050309
+			public const int llQuestion = 2131034889;
+			
+			// aapt resource value: 0x7F05030A
+			public const int llTeamFailed = 2131034890;
+			
+			// aapt resource value: 0x7F05030B
+			public const int llTeams = 2131034891;
+			
+			// aapt resource value: 0x7F05030C
+			public const int recyclerEvidence = 2131034892;
+			
+			// aapt resource value: 0x7F05030D
+			public const int txtTeamComments = 2131034893;
+			
+			// aapt resource value: 0x7F05030E
+			public const int txtQuestion = 2131034894;
+			
+			// aapt resource value: 0x7F05030F
+			public const int webReport = 2131034895;
+			
+			// aapt resource value: 0x7F050200
+			public const int txtHeaderPath = 2131034624;
+			
+			// aapt resource value: 0x7F050201
+			public const int txtPeriods = 2131034625;
+			
+			// aapt resource value: 0x7F050400
+			public const int btnReportSignOff = 2131035136;
+			
+			// aapt resource value: 0x7F050401
+			public const int btnSignCleaning = 2131035137;
+			
+			// aapt resource value: 0x7F050402
+			public const int btnSignMgmnt = 2131035138;
+			
+			// aapt resource value: 0x7F050403
+			public const int btnSignOff = 2131035139;
+			
+			// aapt resource value: 0x7F050404
+			public const int btnSignPeer = 2131035140;
+			
+			// aapt resource value: 0x7F050405
+			public const int btnSignPublic = 2131035141;
+			
+			// aapt resource value: 0x7F050406
+			public const int btnSignService = 2131035142;
+			
+			// aapt resource value: 0x7F050407
+			public const int llSignOffNames = 2131035143;
+			
+			// aapt resource value: 0x7F050408
+			public const int txtAuditorName = 2131035144;
+			
+			// aapt resource value: 0x7F050409
+			public const int txtCleaningServiceProv = 2131035145;
+			
+			// aapt resource value: 0x7F05040A
+			public const int txtGeneralComments = 2131035146;
+			
+			// aapt resource value: 0x7F05040B
+			public const int txtManagmentRepresentative = 2131035147;
+			
+			// aapt resource value: 0x7F05040C
+			public const int txtPeerReview = 2131035148;
+			
+			// aapt resource value: 0x7F05040D
+			public const int txtPublicInvolvment = 2131035149;
+			
+			// aapt resource value: 0x7F05040E
+			public const int txtRole = 2131035150;
+			
+			// aapt resource value: 0x7F05040F
+			public const int txtServiceUserName = 2131035151;
+			
+			// aapt resource value: 0x7F050410
+			public const int txtSignOffScores = 2131035152;
+			
+			// aapt resource value: 0x7F050411
+			public const int webWardReport = 2131035153;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -128,6 +254,30 @@ namespace eCAM.Android
 			
 			// aapt resource value: 0x7F030006
 			public const int verify_image_cell = 2130903046;
+			
+			// aapt resource value: 0x7F030100
+			public const int Login = 2130903296;
+			
+			// aapt resource value: 0x7F030300
+			public const int AreaReport = 2130903808;
+			
+			// aapt resource value: 0x7F030301
+			public const int image_view = 2130903809;
+			
+			// aapt resource value: 0x7F030302
+			public const int question_team_cell = 2130903810;
+			
+			// aapt resource value: 0x7F030303
+			public const int RoomQuestionnaire = 2130903811;
+			
+			// aapt resource value: 0x7F030200
+			public const int HierarchyView = 2130903552;
+			
+			// aapt resource value: 0x7F030400
+			public const int SignOffView = 2130904064;
+			
+			// aapt resource value: 0x7F030401
+			public const int WardReportView = 2130904065;
 			
 			static Layout()
 			{

@@ -4,6 +4,7 @@ using Android.Content;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Widget;
+using eCAM.Android.Services;
 using eCAM.Core;
 
 namespace eCAM.Android
@@ -22,6 +23,7 @@ namespace eCAM.Android
         protected RecyclerView.LayoutManager _layoutManager;
         protected RecyclerView _recyclerView;
         ProgressDialog hud;
+        BroadcastReceiver cacheNullReceiver;
 
         protected Context _Context => this;
 
@@ -86,8 +88,8 @@ namespace eCAM.Android
         }
 
         /// <summary>
-        /// Leaves this screen for the login screen (the root, where configuration data is loaded),
-        /// closing every screen above it, and tells the user why.
+        /// Leaves this screen for the zone screen (the root of the screens after login), closing
+        /// every screen above it, and tells the user why.
         /// </summary>
         public void PopToRoot (string message)
         {
@@ -95,16 +97,69 @@ namespace eCAM.Android
             {
                 if (!string.IsNullOrEmpty(message))
                     Toast.MakeText(ApplicationContext, message, ToastLength.Long).Show();
-                Intent intent = new Intent(this, typeof(LoginActivity));
+                Intent intent = new Intent(this, typeof(ZoneActivity));
                 intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
                 StartActivity(intent);
                 Finish();
             });
         }
 
+        /// <summary>
+        /// The login screen ends the session; the screens after it belong to it: they go back to the
+        /// login screen when the background service reports the cache rebuilt (CacheNullAction), and
+        /// each user interaction on them restarts the service's inactivity timer.
+        /// </summary>
+        bool IsInSession => !(this is LoginActivity);
+
+        protected override void OnCreate (Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            if (IsInSession)
+            {
+                cacheNullReceiver = new ActionReceiver(() =>
+                {
+                    Intent intent = new Intent(this, typeof(LoginActivity));
+                    intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
+                    StartActivity(intent);
+                    Finish();
+                });
+                RegisterReceiver(cacheNullReceiver, new IntentFilter("CacheNullAction"));
+            }
+        }
+
+        protected override void OnResume ()
+        {
+            base.OnResume();
+            if (!IsInSession)
+                SendServiceAction(MainBackgroundService.Stop);
+        }
+
+        public override void OnUserInteraction ()
+        {
+            base.OnUserInteraction();
+            if (IsInSession)
+                SendServiceAction(MainBackgroundService.ResetInactivityTimer);
+        }
+
+        void SendServiceAction (string action)
+        {
+            Intent intent = new Intent(this, typeof(MainBackgroundService));
+            intent.SetAction(action);
+            StartService(intent);
+        }
+
+        class ActionReceiver : BroadcastReceiver
+        {
+            readonly Action received;
+            public ActionReceiver (Action received) { this.received = received; }
+            public override void OnReceive (Context context, Intent intent) => received();
+        }
+
         protected override void OnDestroy ()
         {
             hud?.Dismiss();
+            if (cacheNullReceiver != null)
+                UnregisterReceiver(cacheNullReceiver);
             base.OnDestroy();
         }
     }

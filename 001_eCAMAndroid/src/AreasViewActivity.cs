@@ -164,12 +164,12 @@ namespace eCAM.Android
                 // so an in-flight load is not overwritten.
                 if ( !IsLoadingRoomTSKRunning )
                     {
-                    byte[] mWardArea_Compressed = Intent.GetByteArrayExtra("mWardArea");
+                    byte[] mWardArea_Compressed = savedInstanceState.GetByteArray("mWardArea");
                     if ( mWardArea_Compressed != null )
                         {
                         mWardArea = ViewModel.DecompressByteArray(mWardArea_Compressed);
                         }
-                    byte[] tableData_Compressed = Intent.GetByteArrayExtra("tableData");
+                    byte[] tableData_Compressed = savedInstanceState.GetByteArray("tableData");
                     if ( tableData_Compressed != null )
                         {
                         tableData = ViewModel.DecompressByteArray(tableData_Compressed);
@@ -305,9 +305,10 @@ namespace eCAM.Android
         protected override void OnResume ()
             {
             base.OnResume();
-            // Once newWardAudited is set, every resume of this screen closes it.
+            // The sign-off screen sets newWardAudited; the resume that sees it clears it and closes this screen.
             if ( DataManager.Instance.mCache.newWardAudited )
                 {
+                DataManager.Instance.mCache.newWardAudited = false;
                 OnBackPressed();
                 return;
                 }
@@ -452,6 +453,9 @@ namespace eCAM.Android
             // because it backs the RecyclerView.
             LoadingRoomTSK = Task.Run(() =>
                                         {
+                                            // After a recreation the saved lists are restored first, so
+                                            // that the load below is not mixed with them.
+                                            RestoringDataTSK?.Wait();
                                             var _tableData = ViewModel.getAreas();
                                             RunOnUiThread(() =>
                                                             {

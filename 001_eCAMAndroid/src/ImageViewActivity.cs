@@ -1,10 +1,24 @@
 using Android.App;
+using Android.Graphics;
+using Android.OS;
+using Android.Widget;
 
 namespace eCAM.Android
 {
-    // The screen is written in its own issue; this holds its place for the screens that start it.
+    /// <summary>
+    /// A photo of the evidence shown large (extra ImageData: the image as base64).
+    /// </summary>
     [Activity(Label = "Image")]
     public class ImageViewActivity : Activity
     {
+        protected override void OnCreate (Bundle savedInstanceState)
+            {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.image_view);
+
+            string imageData = Intent.GetStringExtra("ImageData");
+            byte[] bytes = string.IsNullOrEmpty(imageData) ? new byte[0] : global::Android.Util.Base64.Decode(imageData , 0);
+            FindViewById<ImageView>(Resource.Id.imgLarge).SetImageBitmap(BitmapFactory.DecodeByteArray(bytes , 0 , bytes.Length));
+            }
     }
 }

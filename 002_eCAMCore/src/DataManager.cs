@@ -748,8 +748,8 @@ namespace eCAM.Core
         }
 
         /// <summary>
-        /// Segment wards are saved without clearing WardsData first; that table is cleared only
-        /// when saveResponceObjects meets a Ward item.
+        /// Segment wards are saved without clearing WardsData first; requestSOAPHierarchy clears
+        /// it before the first segment.
         /// </summary>
         private void saveSegmentWard(ArrayOfBase64Binary rawItems)
         {
@@ -769,6 +769,8 @@ namespace eCAM.Core
                 ArrayOfBase64Binary rawItems = mDataService.getHierarchyWithoutWards();
                 saveResponceObjects(rawItems, DBConstants.SOAP_REQ.Hierarchy);
 
+                // The segments replace the stored wards rather than adding a second copy of each.
+                mDBManager.deleteTableByType(DBConstants.SOAP_REQ.WardsData);
                 saveSegmentWard(mDataService.getWardsForSegment1());
                 saveSegmentWard(mDataService.getWardsForSegment2());
                 saveSegmentWard(mDataService.getWardsForSegment3());
@@ -2118,6 +2120,8 @@ namespace eCAM.Core
         {
             // Cleared first so that a response from an earlier call is not taken for this one.
             RegisterUserResponce = null;
+            // The client is made again when the build's Synapse address changed since it was made.
+            if (RestInfectionClient == null || RestInfectionClient.Endpoint.Address.Uri != new Uri(AppConfigurations.SynapseURL)) InitializeSynapse(mGenericMethods);
             RestInfectionClient.RegisterUserAsync(data.FirstName, data.Lastname, data.Email, data.Username, data.Password, Renralia.WCF.Synapse.DemoType.eCam);
             // Waits up to 20000 ms, that is 20 seconds, for the response.
             if (await GetResponceAsync(20000))

@@ -156,7 +156,7 @@ namespace eCAM.Core
         public bool saveAuditedArea(AreaAudited input)
         {
             return Execute(DBConstants.INSERT_INTO_AUDITED_QUESTIONNARIES, input.WardAreaID, input.SlotId, input.WardID, input.DomainId, input.bSkiped,
-                input.AmbulanceReg, input.SkippedReason, input.AuditType, input.AreaName, input.QuestionareDataJSON) > 0;
+                input.AmbulanceReg, input.SkippedReason, input.AuditType, input.AreaName, input.QuestionareDataJSON ?? input.WardAreaDataJSON) > 0;
         }
 
         public List<AreaAudited> getAuditedAreaForWardID(string WardID, string AuditType, int SlotId)

@@ -20,8 +20,8 @@ namespace eCAM.Core
         /// </summary>
         private IHierarchy mHierarchyService;
         /// <summary>
-        /// Read once at construction; a later change to AppConfigurations.AppID is not seen by this
-        /// instance.
+        /// Read at construction and again by setNewURL, so a build switched through setNewURLS sends its own
+        /// app id.
         /// </summary>
         private int AppId { get; set; }
 
@@ -50,6 +50,7 @@ namespace eCAM.Core
             // unless IHierarchy was registered again beforehand, so that registration must happen
             // first for a new address to take effect.
             mHierarchyService = (IHierarchy)ServiceContainer.Resolve(typeof(IHierarchy));
+            AppId = AppConfigurations.AppID;
         }
 
         /// <summary>

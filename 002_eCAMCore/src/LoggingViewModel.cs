@@ -63,7 +63,7 @@ namespace eCAM.Core
         }
         /// <summary>
         /// Returns null when nothing has been loaded, and a header-only table when the list is
-        /// empty. Date and Data are inserted without HTML encoding.
+        /// empty. Data is HTML-encoded, so quarantined XML shows as text.
         /// </summary>
         public string htmlEmail()
         {
@@ -72,7 +72,7 @@ namespace eCAM.Core
             var message = "<style type=\"text/css\">.tg  {border-collapse:collapse;border-spacing:0;border-color:#6c6c6c;}.tg td{font-family:Arial, sans-serif;font-size:14px;padding:20px 40px;border-style:solid;border-width:0px;overflow:hidden;word-break:normal;border-color:#6c6c6c;color:#444;background-color:#F4F4F4;}.tg th{font-family:Arial, sans-serif;text-align: left;font-size:20px;font-weight:bold;padding:20px 20px;border-style:solid;border-width:0px;overflow:hidden;word-break:normal;border-color:#6c6c6c;color:#449A39;background-color:#e7e7e7;}.tg .tg-szh5{font-size:26px}.tg .tg-i0ck{font-size:20px;background-color:#ffffff;color:#000000}</style><table class=\"tg\" style=\"undefined;table-layout: fixed; width: 100%\"><colgroup><col style=\"width: 40%\"><col style=\"width: 60%\"></colgroup><tr><th class=\"tg-031e\">Date</th><th class=\"tg-031e\">Data</th></tr>";
             foreach (var item in this.LogData)
             {
-                message += "<tr><td class=\"tg-031e\">" + item.Date + "</td><td class=\"tg-031e\">" + item.Data + "</td></tr>";
+                message += "<tr><td class=\"tg-031e\">" + item.Date + "</td><td class=\"tg-031e\">" + System.Net.WebUtility.HtmlEncode(item.Data) + "</td></tr>";
             }
             message += "</table>";
             return message;

@@ -46,9 +46,9 @@ namespace eCAM.Core
             // whole user collection as the first entry of the cached hierarchy.
             if (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised)
             {
-                // The lookup key is lowercased here, so stored user names must also be lowercase
-                // for this lookup to find them.
-                User mUser = DataManager.Instance.mDBManager.GetItemWithIndexedProperty<User, Int64>(new string[] { "UserName" }, new object[] { userName.ToLower() });//eCAM optimised signin
+                // The lookup key is lowercased and trimmed here, as the name is matched below, so
+                // stored user names must also be lowercase for this lookup to find them.
+                User mUser = DataManager.Instance.mDBManager.GetItemWithIndexedProperty<User, Int64>(new string[] { "UserName" }, new object[] { userName.ToLower().Trim() });//eCAM optimised signin
                 if(mUser!=null)
                 {
                     // Membership is stored as JSON on the row and has to be rebuilt before the
@@ -130,12 +130,11 @@ namespace eCAM.Core
                 {
                     if (wR.auditType == "audit")
                         audits++;
-                    // Reaudits and non-scheduled audits are counted only when their hide flag is
-                    // set, which is the reverse of getAuditSynchStatus where those flags drop them
-                    // from the text.
-                    if (DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.HideReaudits) && wR.auditType == "reaudit")
+                    // Reaudits and non-scheduled audits are counted unless their hide flag is set,
+                    // as getAuditSynchStatus drops them from the text.
+                    if (!DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.HideReaudits) && wR.auditType == "reaudit")
                         reaudits++;
-                    if (DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.HideNonScheduled) && wR.auditType == "nonScheduled")
+                    if (!DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.HideNonScheduled) && wR.auditType == "nonScheduled")
                         nonScheduled++;
                     if (wR.auditType == "validation")
                         validation++;

@@ -333,9 +333,10 @@ namespace eCAM.Core
 
                 try
                 {
-                    // Nothing is cleaned for questionnaires; only the log line is written.
+                    // The answered questionnaire is removed locally, as uploaded audits are, so it is not sent again.
                     DataManager.Instance.saveErrorLog(string.Format("Cleaning Data for WardId {0} and QuestionnaireId {1}", curQuestionnaire.fkWardId, curQuestionnaire.pkQuestionnaireId));
                     List<string> images = new List<string>();
+                    DataManager.Instance.DeleteQuestionnaire(curQuestionnaire.fkWardId, curQuestionnaire.pkQuestionnaireId.ToString(), curQuestionnaire.WardArea.AuditType, curQuestionnaire.fkEntryPeriodId, curQuestionnaire.fkDomainId);
 
                 }
                 catch (Exception e)

@@ -89,6 +89,8 @@ namespace Android.App
         public virtual void InvalidateOptionsMenu() => Device.Post(() => Device.RebuildMenu(this));
 
         public virtual void OnBackPressed() => Finish();
+        /// <summary>Called before each touch, key or menu event sent to the activity (not to its dialogs).</summary>
+        public virtual void OnUserInteraction() { }
 
         public virtual void Finish()
         {

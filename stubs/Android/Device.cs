@@ -661,7 +661,7 @@ namespace Android
                                : FindIn(Top?.Decor, target);
             if (v == null) throw new DeviceCommandException($"nothing to tap called '{target}' on this screen");
             if (!v.Enabled) throw new DeviceCommandException($"'{target}' is disabled");
-            return Do(() => v.PerformClick());
+            return Do(() => { if (d == null) Top?.OnUserInteraction(); v.PerformClick(); });
         }
 
         /// <summary>Puts text into an edit text (found by id name, else by hint or current text).</summary>
@@ -675,7 +675,7 @@ namespace Android
                     ?? Visible(root).OfType<EditText>().FirstOrDefault(x => Same(x.Hint, target) || Same(x.Text, target))
                     ?? throw new DeviceCommandException($"no text field '{target}' on this screen");
             if (!e.Enabled) throw new DeviceCommandException($"'{target}' is disabled");
-            return Do(() => e.Text = text);
+            return Do(() => { if (d == null) Top?.OnUserInteraction(); e.Text = text; });
         }
 
         /// <summary>Taps row n (0-based) of the first list in the top window, or the view in that row
@@ -692,7 +692,7 @@ namespace Android
             var row = list.Rows[n].ItemView;
             View v = target == null ? row : FindIn(row, target) ?? throw new DeviceCommandException($"row {n} has nothing called '{target}'");
             if (!v.Enabled) throw new DeviceCommandException($"row {n} is disabled");
-            return Do(() => v.PerformClick());
+            return Do(() => { if (d == null) Top?.OnUserInteraction(); v.PerformClick(); });
         }
 
         /// <summary>Chooses an options-menu item of the current activity by its title.</summary>
@@ -705,7 +705,7 @@ namespace Android
             var item = a.MenuShown ? a.OptionsMenu.Items.FirstOrDefault(i => i.IsVisible && Same(i.Title, title)) : null;
             if (item == null) throw new DeviceCommandException($"no menu item '{title}'");
             if (!item.IsEnabled) throw new DeviceCommandException($"menu item '{title}' is disabled");
-            return Do(() => a.OnOptionsItemSelected(item));
+            return Do(() => { a.OnUserInteraction(); a.OnOptionsItemSelected(item); });
         }
 
         /// <summary>Presses a button (by its text) or chooses a list item of the open dialog.</summary>
@@ -735,7 +735,7 @@ namespace Android
             var d = TopDialog;
             if (d != null) return Do(() => { if (d.Cancelable) d.Cancel(); });
             var a = Top ?? throw new DeviceCommandException("no activity");
-            return Do(() => a.OnBackPressed());
+            return Do(() => { a.OnUserInteraction(); a.OnBackPressed(); });
         }
 
         /// <summary>Turns the device: the top activity is recreated with its saved state.</summary>

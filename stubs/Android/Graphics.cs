@@ -1,4 +1,4 @@
-// Stand-in of the Android API (Android.Graphics, Android.Graphics.Drawables): Color, Bitmap and
+// Stand-in of the Android API (Android.Graphics, Android.Graphics.Drawables): Color, Bitmap, Matrix and
 // BitmapFactory. Decoding reads the real size from the image bytes (PNG, JPEG, GIF, BMP); scaling
 // and re-encoding into another format go through System.Drawing (libgdiplus under Mono).
 using System;
@@ -137,6 +137,18 @@ namespace Android.Graphics
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(new System.Drawing.Bitmap(width, height));
 
+        /// <summary>The region of the source turned by the matrix's rotation (in quarter turns).</summary>
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
+        {
+            var from = source.Draw();
+            var turned = from.Clone(new System.Drawing.Rectangle(x, y, width, height), from.PixelFormat);
+            if (from != source.Pixels) from.Dispose();
+            int quarters = ((int)Math.Round((m?.Degrees ?? 0) / 90) % 4 + 4) % 4;
+            turned.RotateFlip(new[] { System.Drawing.RotateFlipType.RotateNoneFlipNone, System.Drawing.RotateFlipType.Rotate90FlipNone,
+                                      System.Drawing.RotateFlipType.Rotate180FlipNone, System.Drawing.RotateFlipType.Rotate270FlipNone }[quarters]);
+            return new Bitmap(turned);
+        }
+
         public sealed class CompressFormat : Java.Lang.Object
         {
             internal readonly string Name;
@@ -151,6 +163,13 @@ namespace Android.Graphics
             Config() { }
             public static readonly Config Argb8888 = new Config(), Rgb565 = new Config(), Alpha8 = new Config();
         }
+    }
+
+    /// <summary>A transform for Bitmap.CreateBitmap; the stand-in keeps its rotation only.</summary>
+    public class Matrix : Java.Lang.Object
+    {
+        internal float Degrees;
+        public bool PostRotate(float degrees) { Degrees += degrees; return true; }
     }
 
     public static class BitmapFactory

@@ -6,6 +6,7 @@
 //   --runtime DIR     folder of the runtime log (default: env ECAM_STUB_RUNTIME, else runtime/ beside the binary);
 //                     the log (log.jsonl: uploads, registrations, reschedules) starts empty at each start
 //   --trust-id N      answer as trust N instead of the data file's trust id (builds with another trustId)
+//   --parent-pid N    stop once process N has ended (the test run that started this server)
 // Services answer at any path ending in /Framework/Hierarchy.asmx, /Framework/Synch.asmx or /infectioncontrol.svc,
 // so every build's directory prefix works once ECAM_SERVER points the app here.
 // Inspection: GET /stub/uploads (stored audits as XML), GET /stub/log (runtime log);
@@ -55,4 +56,10 @@ app.MapPost("/stub/refuse", (string code, int? count) =>
 
 app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine(
     $"Stand-in trust services for trust {store.D.Trust.Id} on {string.Join(", ", app.Urls)}; runtime log {store.LogPath}"));
+if (int.TryParse(builder.Configuration["parent-pid"], out var parent))
+    _ = Task.Run(async () =>
+    {
+        while (true) { try { if (System.Diagnostics.Process.GetProcessById(parent).HasExited) break; } catch (ArgumentException) { break; } await Task.Delay(1000); }
+        app.Lifetime.StopApplication();
+    });
 app.Run();

@@ -63,10 +63,12 @@ namespace eCAM.Tests
         }
 
         [Fact]
-        public void AreasScreenWithoutAWardGoesBackToLoginWithTheError()
+        public void AreasScreenWithoutAWardGoesBackToTheZonesWithTheError()
         {
+            Assert.NotNull(DataManager.Instance.mCache);   // loaded before: no CacheNullAction sends the zones to the login screen
+            device.RunUntilIdle();
             var screen = device.Start("eCAM.Android.AreasViewActivity");
-            Assert.StartsWith("== LoginActivity", screen);
+            Assert.StartsWith("== ZoneActivity", screen);
             Assert.Contains("toast: Ops something went wrong, please contact support.", screen);
             Assert.Single(device.Activities);
         }

@@ -83,6 +83,13 @@ namespace eCAM.Android.Services
             return StartCommandResult.Sticky;
         }
 
+        public override void OnDestroy()
+        {
+            // A destroyed service leaves no inactivity callback behind.
+            _pageTimer?.Dispose();
+            base.OnDestroy();
+        }
+
         public override IBinder OnBind(Intent intent)
         {
             binder = new MainBackgroundServiceBinder(this);
@@ -169,6 +176,7 @@ namespace eCAM.Android.Services
                     .SetCategory("service")
                     .SetSmallIcon(Resource.Drawable.icon_notification)     //notification small icon
                     .SetAutoCancel(false)
+                    .SetContentIntent(pendingIntent)
                     .SetChannelId(Channel_ID);
 
             var largeIconBitmap = BitmapFactory.DecodeResource(Resources, Resource.Drawable.icon_notification);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -14,7 +15,8 @@ namespace eCAM.Tests.Support
     /// </summary>
     public static class TestServer
     {
-        static readonly Lazy<string> url = new Lazy<string>(Start);
+        static readonly Lazy<string> url = new Lazy<string>(() => Start(14, "server"));
+        static readonly ConcurrentDictionary<string, Lazy<string>> others = new ConcurrentDictionary<string, Lazy<string>>();
 
         public static string Url => url.Value;
 
@@ -25,25 +27,28 @@ namespace eCAM.Tests.Support
             global::Android.Device.FilesPath = FilesPath;
         }
 
-        /// <summary>Server running and settings applied; the app's start reads them when a device starts.</summary>
-        public static void Use(string config = "DomesticDev")
+        /// <summary>Server running and settings applied; the app's start reads them when a device starts.
+        /// With another trust id or an instance name: a server of its own (started once), answering as that
+        /// trust, for builds with another trustId or tests whose uploads must not reach the shared one.</summary>
+        public static void Use(string config = "DomesticDev", int trustId = 14, string instance = null)
         {
-            Environment.SetEnvironmentVariable("ECAM_SERVER", Url);
+            string key = instance ?? "trust" + trustId;
+            Environment.SetEnvironmentVariable("ECAM_SERVER", key == "trust14" ? Url : others.GetOrAdd(key, k => new Lazy<string>(() => Start(trustId, k))).Value);
             Environment.SetEnvironmentVariable("ECAM_CONFIG", config);
         }
 
-        /// <summary>GET of one of the stand-in's inspection pages, e.g. /stub/uploads.</summary>
+        /// <summary>GET of one of the stand-in's inspection pages, e.g. /stub/uploads (of the server in use).</summary>
         public static string Get(string path)
         {
-            using (var client = new WebClient()) return client.DownloadString(Url + path);
+            using (var client = new WebClient()) return client.DownloadString((Environment.GetEnvironmentVariable("ECAM_SERVER") ?? Url) + path);
         }
 
         public static string Post(string path)
         {
-            using (var client = new WebClient()) return client.UploadString(Url + path, "");
+            using (var client = new WebClient()) return client.UploadString((Environment.GetEnvironmentVariable("ECAM_SERVER") ?? Url) + path, "");
         }
 
-        static string Start()
+        static string Start(int trustId, string name)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -53,7 +58,7 @@ namespace eCAM.Tests.Support
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "eCAM.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
             string dll = Path.Combine(root, "stubs", "Server", "bin", "Debug", "net10.0", "Server.dll");
-            var info = new ProcessStartInfo("dotnet", $"\"{dll}\" --port {port} --runtime \"{Path.Combine(FilesPath, "server")}\"")
+            var info = new ProcessStartInfo("dotnet", $"\"{dll}\" --port {port} --trust-id {trustId} --parent-pid {Process.GetCurrentProcess().Id} --runtime \"{Path.Combine(FilesPath, name)}\"")
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
             };
