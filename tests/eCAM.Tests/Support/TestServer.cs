@@ -65,10 +65,12 @@ namespace eCAM.Tests.Support
             var process = Process.Start(info);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch { } };
             var ready = new ManualResetEventSlim();
+            var errors = new System.Text.StringBuilder();
             process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("Stand-in trust services")) ready.Set(); };
+            process.ErrorDataReceived += (s, e) => { lock (errors) errors.AppendLine(e.Data); };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
-            if (!ready.Wait(TimeSpan.FromSeconds(60))) throw new InvalidOperationException("The stand-in server did not start: " + dll);
+            if (!ready.Wait(TimeSpan.FromSeconds(60))) throw new InvalidOperationException("The stand-in server did not start: " + dll + "\n" + errors);
             return "http://127.0.0.1:" + port;
         }
     }
