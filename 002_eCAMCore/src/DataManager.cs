@@ -2120,8 +2120,6 @@ namespace eCAM.Core
         {
             // Cleared first so that a response from an earlier call is not taken for this one.
             RegisterUserResponce = null;
-            // The client is made again when the build's Synapse address changed since it was made.
-            if (RestInfectionClient == null || RestInfectionClient.Endpoint.Address.Uri != new Uri(AppConfigurations.SynapseURL)) InitializeSynapse(mGenericMethods);
             RestInfectionClient.RegisterUserAsync(data.FirstName, data.Lastname, data.Email, data.Username, data.Password, Renralia.WCF.Synapse.DemoType.eCam);
             // Waits up to 20000 ms, that is 20 seconds, for the response.
             if (await GetResponceAsync(20000))

@@ -42,6 +42,7 @@ namespace eCAM.Tests
             device?.Dispose();
             device = new global::Android.Device(typeof(eCAM.Android.MainApplication).Assembly);
             if (build != eCAMBuild.Appstore) Dm.setNewURLS(HierarchyURL, SynchURL);
+            else Dm.InitializeSynapse(Dm.mGenericMethods);
         }
 
         public void Dispose()
@@ -107,6 +108,7 @@ namespace eCAM.Tests
             try
             {
                 SynapseURL = $"http://127.0.0.1:{((IPEndPoint)silent.LocalEndpoint).Port}/demowcf/synapse/infectioncontrol.svc";
+                Dm.InitializeSynapse(Dm.mGenericMethods);
                 var clock = Stopwatch.StartNew();
                 var reply = await Dm.RegisterUser(NewUser("late"));
                 Assert.False(reply.Registered);
