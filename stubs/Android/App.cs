@@ -366,40 +366,48 @@ namespace Android.App
         public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => SetButtonCore(whichButton, text, handler);
         public Button GetButton(int whichButton) => Buttons.TryGetValue(whichButton, out var b) ? b.button : null;
 
-        public class Builder : Java.Lang.Object
+        public class Builder : AlertBuilder<Builder, AlertDialog>
         {
-            readonly Context context;
-            readonly AlertParams p = new AlertParams();
-            public Builder(Context context) { this.context = context; }
-            public Context Context => context;
+            public Builder(Context context) : base(context) { }
+            protected override AlertDialog NewDialog() => new AlertDialog(Context);
+        }
+    }
 
-            public Builder SetTitle(string title) { p.Title = title; return this; }
-            public Builder SetTitle(int titleId) { p.Title = context.GetString(titleId); return this; }
-            public Builder SetMessage(string message) { p.Message = message; return this; }
-            public Builder SetMessage(int messageId) { p.Message = context.GetString(messageId); return this; }
-            public Builder SetIcon(int iconId) => this;
-            public Builder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return this; }
-            public Builder SetView(View view) { p.View = view; return this; }
-            public Builder SetView(int layoutResId) { p.ViewLayout = layoutResId; return this; }
-            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return this; }
-            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.Button(-1, text, handler); return this; }
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.Button(-2, text, handler); return this; }
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.Button(-3, text, handler); return this; }
-            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(context.GetString(textId), handler);
-            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(context.GetString(textId), handler);
+    /// <summary>What both alert dialog builders (Android.App's and AppCompat's) do, for their own dialog type.</summary>
+    public abstract class AlertBuilder<TBuilder, TDialog> : Java.Lang.Object where TBuilder : AlertBuilder<TBuilder, TDialog> where TDialog : Dialog
+    {
+        readonly AlertParams p = new AlertParams();
+        protected AlertBuilder(Context context) { Context = context; }
+        public Context Context { get; }
+        protected abstract TDialog NewDialog();
+        TBuilder Self => (TBuilder)this;
 
-            public AlertDialog Create()
-            {
-                var d = new AlertDialog(context);
-                p.Apply(d);
-                return d;
-            }
-            public AlertDialog Show()
-            {
-                var d = Create();
-                d.Show();
-                return d;
-            }
+        public TBuilder SetTitle(string title) { p.Title = title; return Self; }
+        public TBuilder SetTitle(int titleId) { p.Title = Context.GetString(titleId); return Self; }
+        public TBuilder SetMessage(string message) { p.Message = message; return Self; }
+        public TBuilder SetMessage(int messageId) { p.Message = Context.GetString(messageId); return Self; }
+        public TBuilder SetIcon(int iconId) => Self;
+        public TBuilder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return Self; }
+        public TBuilder SetView(View view) { p.View = view; return Self; }
+        public TBuilder SetView(int layoutResId) { p.ViewLayout = layoutResId; return Self; }
+        public TBuilder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return Self; }
+        public TBuilder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.Button(-1, text, handler); return Self; }
+        public TBuilder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.Button(-2, text, handler); return Self; }
+        public TBuilder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.Button(-3, text, handler); return Self; }
+        public TBuilder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(Context.GetString(textId), handler);
+        public TBuilder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(Context.GetString(textId), handler);
+
+        public TDialog Create()
+        {
+            var d = NewDialog();
+            p.Apply(d);
+            return d;
+        }
+        public TDialog Show()
+        {
+            var d = Create();
+            d.Show();
+            return d;
         }
     }
 

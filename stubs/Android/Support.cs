@@ -224,38 +224,10 @@ namespace Android.Support.V7.App
         public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => SetButtonCore(whichButton, text, handler);
         public Android.Widget.Button GetButton(int whichButton) => Buttons.TryGetValue(whichButton, out var b) ? b.button : null;
 
-        public class Builder : Java.Lang.Object
+        public class Builder : Android.App.AlertBuilder<Builder, AlertDialog>
         {
-            readonly Context context;
-            readonly AlertParams p = new AlertParams();
-            public Builder(Context context) { this.context = context; }
-            public Context Context => context;
-
-            public Builder SetTitle(string title) { p.Title = title; return this; }
-            public Builder SetTitle(int titleId) { p.Title = context.GetString(titleId); return this; }
-            public Builder SetMessage(string message) { p.Message = message; return this; }
-            public Builder SetMessage(int messageId) { p.Message = context.GetString(messageId); return this; }
-            public Builder SetIcon(int iconId) => this;
-            public Builder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return this; }
-            public Builder SetView(View view) { p.View = view; return this; }
-            public Builder SetView(int layoutResId) { p.ViewLayout = layoutResId; return this; }
-            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return this; }
-            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.Button(-1, text, handler); return this; }
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.Button(-2, text, handler); return this; }
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.Button(-3, text, handler); return this; }
-
-            public AlertDialog Create()
-            {
-                var d = new AlertDialog(context);
-                p.Apply(d);
-                return d;
-            }
-            public AlertDialog Show()
-            {
-                var d = Create();
-                d.Show();
-                return d;
-            }
+            public Builder(Context context) : base(context) { }
+            protected override AlertDialog NewDialog() => new AlertDialog(Context);
         }
     }
 }
