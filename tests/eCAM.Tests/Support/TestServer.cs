@@ -66,12 +66,18 @@ namespace eCAM.Tests.Support
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch { } };
             var ready = new ManualResetEventSlim();
             var errors = new System.Text.StringBuilder();
-            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("Stand-in trust services")) ready.Set(); };
-            process.ErrorDataReceived += (s, e) => { lock (errors) errors.AppendLine(e.Data); };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
+            // Read on threads of their own: Mono's asynchronous reads of a pipe each hold a pool thread for good,
+            // which starves the pool the app's service calls complete on.
+            Read(process.StandardOutput, line => { if (line.Contains("Stand-in trust services")) ready.Set(); });
+            Read(process.StandardError, line => { lock (errors) errors.AppendLine(line); });
             if (!ready.Wait(TimeSpan.FromSeconds(60))) throw new InvalidOperationException("The stand-in server did not start: " + dll + "\n" + errors);
             return "http://127.0.0.1:" + port;
         }
+
+        static void Read(StreamReader reader, Action<string> onLine) => new Thread(() =>
+        {
+            string line;
+            while ((line = reader.ReadLine()) != null) onLine(line);
+        }) { IsBackground = true }.Start();
     }
 }
