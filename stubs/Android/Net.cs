@@ -2,7 +2,6 @@
 // Uri, the Wi-Fi manager with its locks, connectivity, the default ringtone and MediaStore's camera
 // action.
 using System;
-using System.Collections.Generic;
 
 namespace Android.Net
 {
@@ -51,28 +50,13 @@ namespace Android.Net.Wifi
 
     public class WifiManager : Java.Lang.Object
     {
-        internal readonly List<WifiLock> Held = new List<WifiLock>();
         public bool IsWifiEnabled => true;
 
-        public WifiLock CreateWifiLock(WifiMode lockType, string tag) => new WifiLock(this, tag);
+        public WifiLock CreateWifiLock(WifiMode lockType, string tag) => new WifiLock(tag);
 
-        /// <summary>Reference counted: Release more often than Acquire throws, as on Android.</summary>
-        public class WifiLock : Java.Lang.Object
+        public class WifiLock : Android.OS.ReferenceCountedLock
         {
-            readonly WifiManager owner;
-            int count;
-            internal WifiLock(WifiManager owner, string tag) { this.owner = owner; Tag = tag; }
-            public string Tag { get; }
-            public bool IsHeld { get { lock (owner.Held) return count > 0; } }
-            public void Acquire() { lock (owner.Held) if (count++ == 0) owner.Held.Add(this); }
-            public void Release()
-            {
-                lock (owner.Held)
-                {
-                    if (count == 0) throw new Java.Lang.RuntimeException("WifiLock under-locked " + Tag);
-                    if (--count == 0) owner.Held.Remove(this);
-                }
-            }
+            internal WifiLock(string tag) : base("WifiLock", tag) { }
         }
     }
 }

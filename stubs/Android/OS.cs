@@ -112,30 +112,30 @@ namespace Android.OS
 
     public class PowerManager : Java.Lang.Object
     {
-        internal readonly List<WakeLock> Held = new List<WakeLock>();
+        public WakeLock NewWakeLock(WakeLockFlags levelAndFlags, string tag) => new WakeLock(tag);
 
-        public WakeLock NewWakeLock(WakeLockFlags levelAndFlags, string tag) => new WakeLock(this, tag);
-
-        /// <summary>A reference-counted wake lock: Release more often than Acquire throws, as on
-        /// Android.</summary>
-        public class WakeLock : Java.Lang.Object
+        public class WakeLock : ReferenceCountedLock
         {
-            readonly PowerManager owner;
-            int count;
-            internal WakeLock(PowerManager owner, string tag) { this.owner = owner; Tag = tag; }
-            public string Tag { get; }
-            public bool IsHeld { get { lock (owner.Held) return count > 0; } }
-            public void Acquire()
+            internal WakeLock(string tag) : base("WakeLock", tag) { }
+        }
+    }
+
+    /// <summary>Stand-in base of the wake and wifi locks: reference counted, Release more often than
+    /// Acquire throws, as on Android.</summary>
+    public abstract class ReferenceCountedLock : Java.Lang.Object
+    {
+        readonly string kind;
+        int count;
+        protected ReferenceCountedLock(string kind, string tag) { this.kind = kind; Tag = tag; }
+        public string Tag { get; }
+        public bool IsHeld { get { lock (this) return count > 0; } }
+        public void Acquire() { lock (this) count++; }
+        public void Release()
+        {
+            lock (this)
             {
-                lock (owner.Held) { if (count++ == 0) owner.Held.Add(this); }
-            }
-            public void Release()
-            {
-                lock (owner.Held)
-                {
-                    if (count == 0) throw new Java.Lang.RuntimeException("WakeLock under-locked " + Tag);
-                    if (--count == 0) owner.Held.Remove(this);
-                }
+                if (count == 0) throw new Java.Lang.RuntimeException(kind + " under-locked " + Tag);
+                count--;
             }
         }
     }
