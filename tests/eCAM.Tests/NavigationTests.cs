@@ -95,7 +95,9 @@ namespace eCAM.Tests
                 device.Row(1);
                 var rooms = "#0 Day Room - W-01\n  #1 Kitchen - W-03\n  #2 Toilet - W-02 | Skipped\n";
                 Assert.Contains(rooms, device.Row(1).Replace("\r", ""));
-                Assert.Contains(rooms, device.Rotate().Replace("\r", ""));
+                device.Rotate(); // the HUD may go before the list is bound: a room load still waiting to run reads as not running
+                Assert.True(device.WaitForText("#2 Toilet - W-02 | Skipped"));
+                Assert.Contains(rooms, device.Screen().Replace("\r", ""));
                 Assert.Matches(@"Reason for skipping:\s+Closed", device.Row(2));
                 device.DialogButton("Cancel");
                 device.Back();
