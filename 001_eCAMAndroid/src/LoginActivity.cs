@@ -62,10 +62,11 @@ namespace eCAM.Android
                 }
 
             ShowHUD("Logging in, please wait...");
-            // Optimised builds need today's download; the others need the cached data to be complete,
+            // Optimised builds need today's download, whose data the cache is then loaded from (their
+            // isCacheOK reads the database only); the others need the cached data to be complete,
             // loaded from the database when the app has started again since the download.
             bool dataOk = AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised
-                ? await ViewModel.IsInitialDataOk()
+                ? await ViewModel.IsInitialDataOk() && await Task.Run(() => Synch.LoadData())
                 : await Task.Run(() => Synch.isCacheOK() || Synch.LoadData());
             bool loggedIn = dataOk && await Task.Run(() => ViewModel.Login(userName , password));
             HideHUD();

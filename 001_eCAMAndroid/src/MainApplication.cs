@@ -21,8 +21,19 @@ namespace eCAM.Android
         {
             base.OnCreate();
 
+            // The log rows carry the package's version name.
+            DBConstants.AppVersion = PackageManager.GetPackageInfo(PackageName, 0).VersionName;
+
+            // A key or address that SetActiveBuildFromURL knows picks its build (the key Dortarel: DortarelLive);
+            // so does the name of any other build.
             string config = Environment.GetEnvironmentVariable("ECAM_CONFIG");
-            if (!string.IsNullOrEmpty(config))
+            if (!string.IsNullOrEmpty(config) && Enum.IsDefined(typeof(AppConfigurations.eCAMBuild), config)
+                && AppConfigurations.GeteCAMBuildFromConfigKey(config) == AppConfigurations.eCAMBuild.Appstore)
+            {
+                AppConfigurations.CurrentBuild = (AppConfigurations.eCAMBuild)Enum.Parse(typeof(AppConfigurations.eCAMBuild), config);
+                AppConfigurations.setCurrentBuildConfigData();
+            }
+            else if (!string.IsNullOrEmpty(config))
             {
                 AppConfigurations.SetActiveBuildFromURL(config, null);
             }

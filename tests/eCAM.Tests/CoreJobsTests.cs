@@ -37,10 +37,10 @@ namespace eCAM.Tests
         void Start(eCAMBuild build, int trustId = 14, string instance = null)
         {
             switched |= build != eCAMBuild.DomesticDev || instance != null;
-            CurrentBuild = build; // ECAM_CONFIG = its name: SetActiveBuildFromURL picks the keys it knows, and keeps this build for the others
             TestServer.Use(build.ToString(), trustId, instance);
             device?.Dispose();
             device = new global::Android.Device(typeof(eCAM.Android.MainApplication).Assembly);
+            Assert.Equal(build, CurrentBuild);   // ECAM_CONFIG = its name, which the app's start picks
             if (build != eCAMBuild.Appstore) Dm.setNewURLS(HierarchyURL, SynchURL);
             else Dm.InitializeSynapse(Dm.mGenericMethods);
         }
@@ -131,6 +131,12 @@ namespace eCAM.Tests
             Assert.Equal("Ward A1 Acute Medicine", Dm.getWardByID("201").wardName);
             Assert.Equal(3, Rooms("201").Length);
             Assert.All(Rooms("201"), r => Assert.StartsWith("300", r));
+
+            Dm.mCache.PreventNullReferenceException(); // nothing cached, as after the app has started again
+            device.Start();
+            device.Type("txtUserName", "auditor");
+            device.Type("txtPassword", "Audit2024!");
+            Assert.Contains("#0 North Zone", device.Tap("Log in"));
         }
 
         [Fact]
