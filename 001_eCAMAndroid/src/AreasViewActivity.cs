@@ -365,6 +365,8 @@ namespace eCAM.Android
                     {
                     room.Status = ((int)Status.Completed).ToString();
                     }
+                // SignOff counts the view model's statuses: they follow the row.
+                ViewModel.tableData.lstStatus[ViewModel.tableData.lstWardAreasId.IndexOf(room.Id)] = int.Parse(room.Status);
                 RunOnUiThread(() =>
                                 {
                                     tSource.NotifyItemChanged(removedIx);

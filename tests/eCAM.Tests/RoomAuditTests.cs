@@ -53,6 +53,7 @@ namespace eCAM.Tests
         string OpenWard()
         {
             var ward = dm.getWardByID(WardId);
+            ward.EntrySlot = dm.GetWardEntrySlot(WardId, false);   // as the ward screen hands it on
             var extras = new Bundle();
             extras.PutByteArray("currentWard", new BaseViewModel().CompressByteArray(JsonSerializerHelper.SerializeObject(ward)));
             extras.PutLong("dueDate", DateTime.Today.Ticks);
@@ -174,6 +175,7 @@ namespace eCAM.Tests
             var screen = device.Tap("Save for later");
             Assert.Matches(@"#2 [^\n]*\| Incomplete", screen);
             Assert.Single(dm.GetAreaAuditedIncompleteItems(), d => d.WardAreaID == int.Parse(room));
+            Assert.Matches(@"#2 [^\n]*\| Incomplete", OpenWard());   // the ward opened again
 
             screen = device.Row(2);
             Assert.Contains("| Fail: " + team, screen);
@@ -182,6 +184,13 @@ namespace eCAM.Tests
             screen = device.Tap("Save");
             Assert.Matches(@"#2 [^\n]*\| Completed", screen);
             Assert.DoesNotContain(dm.GetAreaAuditedIncompleteItems(), d => d.WardID == int.Parse(WardId));
+
+            // the other rooms audited: sign-off goes on with no warning of a partially audited room
+            device.Row(0);
+            device.Tap("Save");
+            device.Row(1);
+            device.Tap("Save");
+            Assert.StartsWith("== SignOffActivity", device.Menu("Sign Off"));
         }
 
         [Fact]
