@@ -222,8 +222,28 @@ namespace Android.Content.PM
     public class PackageManager : Java.Lang.Object
     {
         public const string FeatureCamera = "android.hardware.camera";
+        readonly string manifest;
+
+        internal PackageManager(string manifest) { this.manifest = manifest; }
+
         /// <summary>The stand-in device has a camera (answered by the `photo` command).</summary>
         public bool HasSystemFeature(string name) => name == FeatureCamera || name == "android.hardware.camera.any";
+
+        /// <summary>The app's package as its manifest (AndroidManifest.xml beside the app assembly) declares it.</summary>
+        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
+        {
+            XNamespace android = "http://schemas.android.com/apk/res/android";
+            return new PackageInfo { VersionName = (string)XDocument.Load(manifest).Root.Attribute(android + "versionName") };
+        }
+    }
+
+    /// <summary>What GetPackageInfo should add to the package's details; the app asks for none.</summary>
+    [Flags]
+    public enum PackageInfoFlags { }
+
+    public class PackageInfo : Java.Lang.Object
+    {
+        public string VersionName { get; set; }
     }
 }
 

@@ -11,7 +11,8 @@
 //     --env       set an environment variable before the app starts (the app reads its settings so)
 //   Commands:
 //     tap <id-or-text>         tap a view (by id name, else by its text) or a dialog button
-//     type <id> <text>         put text into an edit text (by id name, else by its hint)
+//     type <field> <text>      put text into an edit text: the longest leading words that name one (its
+//                              id name, else its hint or text) are the field, the rest is the text
 //     row <N> [id-or-text]     tap row N (0-based) of the first list shown, or a view inside that row
 //     menu <title>             choose an options-menu item
 //     dialog <button-or-item>  press a button (or choose a list item) of the open dialog
@@ -98,6 +99,7 @@ namespace Android
             App = app;
             PackageName = app.GetName().Name.ToLowerInvariant();
             Resources = new Resources(app, resourceDir ?? System.IO.Path.Combine(System.IO.Path.GetDirectoryName(app.Location), "Resources"));
+            PackageManager = new PackageManager(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(app.Location), "AndroidManifest.xml"));
             var appType = AppTypes().FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && t.IsDefined(typeof(ApplicationAttribute), false));
             Application = appType != null ? (Application)Create(appType) : new Application();
             Run(() => Application.OnCreate());
@@ -120,7 +122,7 @@ namespace Android
         public Resources Resources { get; }
         public Application Application { get; }
         public string PackageName { get; }
-        internal PackageManager PackageManager { get; } = new PackageManager();
+        internal PackageManager PackageManager { get; }
 
         /// <summary>A UI callback that throws ends the app on Android; here it is recorded in
         /// Crashes and (when true, the default) rethrown to the caller as AppCrashException.</summary>
@@ -610,8 +612,10 @@ namespace Android
                 case "tap": return Tap(rest);
                 case "type":
                     {
-                        int s2 = rest.IndexOf(' ');
-                        return s2 < 0 ? Type(rest, "") : Type(rest.Substring(0, s2), rest.Substring(s2 + 1));
+                        var words = rest.Split(' ');
+                        int n = words.Length;
+                        while (n > 1 && TextField(string.Join(" ", words, 0, n)) == null) n--;
+                        return Type(string.Join(" ", words, 0, n), string.Join(" ", words.Skip(n)));
                     }
                 case "row":
                     {
@@ -670,12 +674,18 @@ namespace Android
             CheckCaller();
             NotBusy();
             var d = TopDialog;
-            var root = d != null ? d.CustomView : Top?.Decor;
-            var e = Visible(root).OfType<EditText>().FirstOrDefault(x => Same(IdName(x), target))
-                    ?? Visible(root).OfType<EditText>().FirstOrDefault(x => Same(x.Hint, target) || Same(x.Text, target))
-                    ?? throw new DeviceCommandException($"no text field '{target}' on this screen");
+            var e = TextField(target) ?? throw new DeviceCommandException($"no text field '{target}' on this screen");
             if (!e.Enabled) throw new DeviceCommandException($"'{target}' is disabled");
             return Do(() => { if (d == null) Top?.OnUserInteraction(); e.Text = text; });
+        }
+
+        /// <summary>The edit text of the top window named by its id name, else by its hint or current text.</summary>
+        EditText TextField(string name)
+        {
+            var d = TopDialog;
+            var root = d != null ? d.CustomView : Top?.Decor;
+            return Visible(root).OfType<EditText>().FirstOrDefault(x => Same(IdName(x), name))
+                   ?? Visible(root).OfType<EditText>().FirstOrDefault(x => Same(x.Hint, name) || Same(x.Text, name));
         }
 
         /// <summary>Taps row n (0-based) of the first list in the top window, or the view in that row

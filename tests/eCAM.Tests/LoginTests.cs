@@ -47,6 +47,7 @@ namespace eCAM.Tests
             Assert.StartsWith("== LoginActivity", screen);
             Assert.Contains("[txtSynchStatus] \"Audits to synchronise: ", screen);
             Assert.Equal(AppConfigurations.eCAMBuild.DomesticDev, AppConfigurations.CurrentBuild);
+            Assert.Equal("1.0", DBConstants.AppVersion);   // the manifest's versionName, which the log rows carry
             Assert.IsType<GenericMethods>(ServiceContainer.Resolve<IGenericMethods>());
             Assert.IsType<ImageConversion>(ServiceContainer.Resolve<IImageConversion>());
             Assert.IsType<Android.Hierarch2Reference.Hierarchy>(ServiceContainer.Resolve<IHierarchy>());
