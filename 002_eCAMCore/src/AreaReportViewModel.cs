@@ -501,20 +501,24 @@ namespace eCAM.Core
 					row += strRow.Replace("{TITLE}", strPortersValue);
 					row += strRow.Replace("{TITLE}", strBedsValue);
                 }
-                // Five-department mode adds Estates, Nursing, Environmental and Porters after
-                // Facilities. Because of the else-if, the default branch below only runs when this
-                // flag is absent or nursing-only is set.
+                // Five-department mode adds Estates, Nursing, Porters and Beds after Facilities,
+                // as its header lists them. The default branch below runs only when no other mode
+                // has added its cells.
                 if (DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.FiveRectifications) && !DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.NursingRectificationsOnly))
 				{
 					row += strRow.Replace("{TITLE}", strEstatesValue);
 					row += strRow.Replace("{TITLE}", strNursingValue);
-					row += strRow.Replace("{TITLE}", strEnvironmentalValue);
 					row += strRow.Replace("{TITLE}", strPortersValue);
+					row += strRow.Replace("{TITLE}", strBedsValue);
 				}
-                else if (!DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.FacilitiesRectificationsOnly))
+                else if (!DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.FacilitiesRectificationsOnly) && !DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.NursingRectificationsOnly) && !DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.SixRectifications))
                 {
 					row += strRow.Replace("{TITLE}", strEstatesValue);
-					row += strRow.Replace("{TITLE}", strNursingValue);
+                    // The Facilities and Estates header has no Nursing column.
+                    if (!DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.HideNurcingRectifigations))
+                    {
+						row += strRow.Replace("{TITLE}", strNursingValue);
+                    }
 
                     if (DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.IncludeEnvironmentalRectifications))
                     {

@@ -204,7 +204,8 @@ namespace eCAM.Core
         }
 
 		/// <summary>
-		/// In optimised sync mode the data comes from the database. Otherwise the cached trust
+		/// In optimised sync mode the data comes from the database (no rooms when none is stored or
+		/// the user lacks validation roles). Otherwise the cached trust
 		/// collections are scanned, and the validation cache is used when AuditType is
 		/// "validation".
 		/// </summary>
@@ -212,7 +213,7 @@ namespace eCAM.Core
 		{
             if(AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised)
             {
-                return getWardAreaFromTrustEX();
+                return getWardAreaFromTrustEX() ?? new List<WardArea>();
             }
             
 
@@ -401,8 +402,7 @@ namespace eCAM.Core
         }
 		/// <summary>
 		/// Sorts the three parallel lists by title, swapping all three at once so the index pairing
-		/// holds. string.Compare is culture-sensitive, and only a result of exactly 1 triggers a
-		/// swap.
+		/// holds. string.Compare is culture-sensitive; any positive result triggers a swap.
 		/// </summary>
 		private AreasTableData performInsertionSort(AreasTableData inputData)
 		{
@@ -410,7 +410,7 @@ namespace eCAM.Core
 			{
 				for (int j = i + 1; j > 0; j--)
 				{
-					if (string.Compare (inputData.lstTitle [j - 1], inputData.lstTitle [j]) == 1) {
+					if (string.Compare (inputData.lstTitle [j - 1], inputData.lstTitle [j]) > 0) {
 
 						string swap = inputData.lstTitle [j - 1];
 

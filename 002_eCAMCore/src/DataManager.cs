@@ -471,7 +471,11 @@ namespace eCAM.Core
 
                             foreach (Trust curTrust in HierarchyData.Trust)
                             {
-                                Zone currentZone = curTrust.Zone.SingleOrDefault(x => x.pkZoneId == hierarchyId);
+                                Zone currentZone = curTrust.Zone?.SingleOrDefault(x => x.pkZoneId == hierarchyId);
+                                if (currentZone == null)
+                                {
+                                    continue;
+                                }
                                 foreach (Hospital curHospital in currentZone.Hospital)
                                 {
                                     foreach (Ward curWard in curHospital.Ward)
@@ -1519,12 +1523,17 @@ namespace eCAM.Core
         }
 
         /// <summary>
-        /// The id must be numeric. Id is set from pkWardId on the returned ward.
+        /// The id must be numeric. Id is set from pkWardId on the returned ward; null when no row
+        /// exists for the id.
         /// </summary>
         public Ward getWardByID_EX(string index)
         {
             long IntIndex = Convert.ToInt64(index);
             WardData wardData = mDBManager.GetItem<WardData, long>(IntIndex);
+            if (wardData == null)
+            {
+                return null;
+            }
 
             Ward Result = DeserializeByteArray<Ward>(wardData.CompressedWardData) as Ward;
             if (Result != null)
@@ -1757,8 +1766,8 @@ namespace eCAM.Core
             List<List<AreaAudited>> pReports = new List<List<AreaAudited>>();
             List<WardReport> reports = new List<WardReport>();
 
-            // Reports and area lists are built per audited ward, but the search below matches on
-            // ward id across every list.
+            // Reports and area lists are built per audited ward; the search below matches a report's
+            // ward, audit type and slot across every list.
             foreach (SyncData curAuditedWard in WardAudits)
             {
                 pReports.Add(mDBManager.getAuditedAreaForWardID(curAuditedWard.WardID, curAuditedWard.AuditType, curAuditedWard.SlotId));
@@ -1782,7 +1791,7 @@ namespace eCAM.Core
 
                             foreach (AreaAudited curArea in curAArea)
                             {
-                                if (curReport.kWardId == curArea.WardID)
+                                if (curReport.kWardId == curArea.WardID && curReport.auditType == curArea.AuditType && curReport.SlotId == curArea.SlotId)
                                 {
                                     try
                                     {
@@ -1842,8 +1851,8 @@ namespace eCAM.Core
 
         /// <summary>
         /// Builds one questionnaire per audited area whose WardAreaID equals the questionnaire id
-        /// as text; areas without a match are not uploaded. The cached questionnaire objects are
-        /// filled in place. Returns "Success" whether or not anything was sent.
+        /// as text; areas without a match are not uploaded. Each area fills its own copy of the
+        /// cached questionnaire. Returns "Success" whether or not anything was sent.
         /// </summary>
         public string startSynchIFMT()
         {
@@ -1855,7 +1864,7 @@ namespace eCAM.Core
                 Models.Domain.QuestionnaireCollection TheQuestionnaires = getDomainsCollectionFromCache<Models.Domain.QuestionnaireCollection>();
                 foreach (AreaAudited curAreaAudited in AllAuditedAreas)
                 {
-                    eCAM.Core.Models.Questionnaire curQuestionnaire = TheQuestionnaires.Questionnaires.SingleOrDefault(x => x.pkQuestionnaireId.ToString() == curAreaAudited.WardAreaID);
+                    eCAM.Core.Models.Questionnaire curQuestionnaire = DeepCopy(TheQuestionnaires.Questionnaires.SingleOrDefault(x => x.pkQuestionnaireId.ToString() == curAreaAudited.WardAreaID)) as eCAM.Core.Models.Questionnaire;
 
                     if (curQuestionnaire != null)
                     {
@@ -2142,7 +2151,7 @@ namespace eCAM.Core
         private async Task<bool> GetResponceAsync(int timeout = 5000)
         {
             // True only when the polling task finishes before the timeout.
-            Task<bool> Al = AwaitRegisterUserResponceAsync();
+            Task<bool> Al = AwaitRegisterUserResponceAsync(timeout);
 
             if (await Task.WhenAny(Al, Task.Delay(timeout)) == Al)
             {
@@ -2157,13 +2166,12 @@ namespace eCAM.Core
         /// Waits for the registration response.
         /// </summary>
         /// <returns>The task that contains the result/>.</returns>
-        private async Task<bool> AwaitRegisterUserResponceAsync()
+        private async Task<bool> AwaitRegisterUserResponceAsync(int timeout)
         {
             bool run = true;
             bool ret = false;
-            // Polls every 300 ms until RegisterUserResponce is set; this loop has no timeout of
-            // its own.
-            while (run)
+            // Polls every 300 ms until RegisterUserResponce is set or the timeout has passed.
+            while (run && timeout > 0)
             {
                 if (RegisterUserResponce != null)
                 {
@@ -2171,6 +2179,7 @@ namespace eCAM.Core
                     ret = true;
                 }
                 await Task.Delay(300);
+                timeout -= 300;
             }
             return ret;
         }

@@ -67,7 +67,7 @@ namespace eCAM.Core
                     else
                         return false;
                 }
-                else if (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Legacy && currentZoneCompressed != null)
+                else if (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Legacy && currentZoneCompressed == null)
                     return false;
 
             }

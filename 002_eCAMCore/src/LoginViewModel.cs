@@ -253,9 +253,10 @@ namespace eCAM.Core
             if (zoneCounts != null && zoneCounts.Zone != null && zoneCounts.Zone.Length == 1)
                 return true;
             int zoneCount = 0;
-            // zoneCounts is used here without a null check, unlike the line above.
-            if (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised && zoneCounts.Zone == null)
+            if (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised && (zoneCounts == null || zoneCounts.Zone == null))
                 return true; //no zones from DataCounts since no questionnaires available
+            if (zoneCounts == null || zoneCounts.Zone == null)
+                return false;
             foreach (Zone mZone in zoneCounts.Zone)
             {
                 if (DataManager.Instance.hasAccessTolLevel<Zone>(mZone.hierarchyId))

@@ -108,7 +108,12 @@ namespace eCAM.Core
                                 }
                                 catch (Exception ea)
                                 {
+                                    // A room that can't be built drops its ward like a room with
+                                    // errors, so its answers stay local.
                                     DataManager.Instance.ReportInsights(ea);
+                                    curWardAudit = null;
+                                    hasErrors = true;
+                                    break;
                                 }
                             }
                         }
@@ -559,13 +564,12 @@ namespace eCAM.Core
 
 
         /// <summary>
-        /// Calls DownloadHospitals on DataManager.Instance.mSynchHelper; if that is this same
-        /// instance, the call repeats with no end.
+        /// Downloads and stores the trust's hospitals (DataManager.GetHierarchyHospitals).
         /// </summary>
         public bool DownloadHospitals()
         {
 
-            return DataManager.Instance.mSynchHelper.DownloadHospitals();
+            return DataManager.Instance.GetHierarchyHospitals();
         }
 
         /// <summary>

@@ -299,6 +299,11 @@ namespace eCAM.Core
 
 
                     //add validation
+                    // A ward listed by both a re-audit and an available row is validated once.
+                    if (Validation.Any(x => x.Ward.pkWardId == curWard.pkWardId))
+                    {
+                        continue;
+                    }
 
                     var tmpEntrySlot = DataManager.Instance.GetWardEntrySlot(curWard.pkWardId, true);
 

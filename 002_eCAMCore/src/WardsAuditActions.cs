@@ -58,16 +58,13 @@ namespace eCAM.Core
 
         }
 
-        /// <summary>
-        /// The comment is appended directly with no separator, unlike EstatesAction.
-        /// </summary>
         public FacilitiesAction(string inputActionID, string inputActionTitle, string inputComments, string inputImage)
         {
             pkDefaultActionId = inputActionID;
             actionTitle = inputActionTitle;
             if (inputComments != null && inputComments.Length > 0)
             {
-                actionTitle += inputComments;
+                actionTitle += " - " + inputComments;
             }
             if (inputImage != null && inputImage.Length > 0)
             {

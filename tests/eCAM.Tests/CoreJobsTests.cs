@@ -124,11 +124,13 @@ namespace eCAM.Tests
         public void OptimisedDownloadIsForcedFirstAndLoginReadsTheUserTable()
         {
             Start(eCAMBuild.DomesticDev2);
+            device.Start();   // the login screen first, as the app starts: it stamps the database's version
             Dm.mDBManager.DeleteAll<WardData>();
             Assert.Equal("Error retrieving data", Dm.mSynchHelper.StartDownloadData(false)); // wards come with a forced download only
             Download();
             Assert.True(new LoginViewModel().IsInitialDataOk().Result);
             Assert.Equal("Ward A1 Acute Medicine", Dm.getWardByID("201").wardName);
+            Assert.Null(Dm.getWardByID("299"));
             Assert.Equal(3, Rooms("201").Length);
             Assert.All(Rooms("201"), r => Assert.StartsWith("300", r));
 
@@ -149,6 +151,7 @@ namespace eCAM.Tests
             Assert.False(login.Login("auditor", "audit2024!"));
             Assert.True(login.Login(" Auditor ", "Audit2024!")); // trimmed and lower-cased, as the legacy login matches
             Assert.Null(Rooms("201", true));
+            Assert.Empty(new AreaViewModel { AuditType = "validation", currentWard = Dm.getWardByID("201") }.getAreas().lstWardAreasId);
             Assert.True(login.Login("validator", "Validate2024!"));
             Assert.Equal(3, Rooms("201", true).Length);
         }
@@ -169,6 +172,7 @@ namespace eCAM.Tests
             Start(eCAMBuild.DomesticDemo, 27);
             var hospitals = new LoginViewModel().GetHospitals(false);
             Assert.Equal(new[] { "101", "102" }, hospitals.Select(h => h.hospitalCode));
+            Assert.True(Dm.mSynchHelper.DownloadHospitals());
             Dm.mSynchHelper.SelectedHospital = hospitals[1];
             Download();
             Assert.Equal(new[] { "102" }, Hospitals().Select(h => h.hospitalCode));
@@ -192,6 +196,10 @@ namespace eCAM.Tests
             DownloadAfterAFailedAudit();
             Assert.Contains(Dm.getCountsCollectionFromCache<ReAuditWardCollection>().row, r => r.hierarchyId == "203");
             Assert.Equal(new[] { "3021" }, new AreaViewModel { AuditType = "reaudit", currentWard = Dm.getWardByID("203") }.getAreas().lstWardAreasId);
+            var wards = new WardViewModel { currentHospital = Hospital("102") };
+            wards.getWards();
+            Assert.Single(wards.ReAuditDue, w => w.Ward.pkWardId == "203");
+            Assert.Single(wards.Validation, w => w.Ward.pkWardId == "203");   // once, though a re-audit and an available row list it
         }
 
         [Fact]
@@ -275,9 +283,11 @@ namespace eCAM.Tests
             Assert.True(questionnaires.CheckConditions(out title));
             Assert.Equal((int)CompletionStatus.Completed, questionnaires.GetQuestionnaires()[0].CompletionStatus);
             Assert.Equal("Questionnaires to synchronise: 1", new LoginViewModel().getAuditSynchStatus());
+            Assert.True(Dm.SaveCurentQuestionarie("201", domains[0].pkDomainId, int.Parse(ward.entryPeriod), area.pkWardAreaId, false, "", "", DateTime.Today, area.areaName, "audit", null, cells));
 
             Assert.Equal("Success", Dm.startSynchIFMT());
             Assert.Contains($"fileName=\"202_501_{ward.entryPeriod}\"", TestServer.Get("/stub/uploads"));
+            Assert.Contains($"fileName=\"201_501_{ward.entryPeriod}\"", TestServer.Get("/stub/uploads"));
             Assert.Contains("answer=\"true|Questionnaire 501 of ward 202 stored|0\"", TestServer.Get("/stub/uploads"));
             Assert.Equal("Questionnaires to synchronise: 0", new LoginViewModel().getAuditSynchStatus());
             Assert.Equal(new[] { 502 }, questionnaires.GetQuestionnaires().Select(q => q.pkQuestionnaireId)); // completed on the server
@@ -301,6 +311,8 @@ namespace eCAM.Tests
             Dm.getDomains();
             Assert.Equal(new[] { "DomainsCollection", null, "CompletedWardCollection", "CompletedWardQuestionnaireCollection" }, Dm.mCache.mDomains.Select(o => o?.GetType().Name));
             Assert.Null(Dm.getDomainsCollectionFromCache<QuestionnaireCollection>().Questionnaires);
+            var ward = Dm.getCountsCollectionFromCache<CountsWardCollection>().row.Single(r => r.pkWardId == "202");
+            Assert.Equal(new[] { "Environment", "Hand Hygiene" }, new DomainsViewModel { SelectedWard = ward }.GetDomains().Select(d => d.title));
         }
 
         // ---- 22 logs, 23 sections ----

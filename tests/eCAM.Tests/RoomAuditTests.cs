@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Android.OS;
 using eCAM.Android;
 using eCAM.Core;
@@ -116,6 +117,8 @@ namespace eCAM.Tests
             byte[] exif = { 0xFF, 0xE1, 0, 34, (byte)'E', (byte)'x', (byte)'i', (byte)'f', 0, 0, (byte)'M', (byte)'M', 0, 42, 0, 0, 0, 8,
                             0, 1, 0x01, 0x12, 0, 3, 0, 0, 0, 1, 0, 8, 0, 0, 0, 0, 0, 0 };
             File.WriteAllBytes(file, jpeg.ToArray().Take(2).Concat(exif).Concat(jpeg.ToArray().Skip(2)).ToArray());
+            exif[29] = 6;   // RightTop, a phone's portrait photo: a 90° turn
+            Assert.Equal(90, ImageProcessingHelper.RotationNeeded90Degree(new MemoryStream(jpeg.ToArray().Take(2).Concat(exif).Concat(jpeg.ToArray().Skip(2)).ToArray())));
 
             OpenWard();
             string room = RoomId(0);
@@ -204,6 +207,21 @@ namespace eCAM.Tests
             Assert.StartsWith("== AreaReportActivity", screen);
             Assert.Contains("spillages" + team + " RectificationsRe-clean the floor | Fail", screen);
             Assert.Contains("Bed frame, mattress and locker are clean | Pass", screen);
+
+            // each build's header and rows have as many columns
+            var report = ((AreaReportActivity)device.CurrentActivity).ViewModel;
+            var flags = DBConstants.AppFlags;
+            try
+            {
+                foreach (var flag in new[] { F.SixRectifications, F.NursingRectificationsOnly, F.HideNurcingRectifigations })
+                {
+                    DBConstants.AppFlags = new List<F> { flag };
+                    var rows = new AreaReportViewModel { curWardArea = report.curWardArea, AuditType = "audit", SlotId = report.SlotId }.getTitlesString().Split(new[] { "<tr>" }, StringSplitOptions.None).Skip(1).ToList();
+                    int columns = Regex.Matches(rows[0], "<th").Count;
+                    Assert.All(rows.Skip(1), r => Assert.Equal(columns, Regex.Matches(r, "<td").Count));
+                }
+            }
+            finally { DBConstants.AppFlags = flags; }
         }
 
         [Fact]

@@ -6,8 +6,8 @@ namespace eCAM.Core.Helpers
   public class ImageProcessingHelper
   {
     /// <summary>
-    /// Reads the JPEG's EXIF orientation and returns degrees to rotate: 180 for BottomRight, 270
-    /// for LeftBottom, otherwise 0.
+    /// Reads the JPEG's EXIF orientation and returns degrees to rotate: 90 for RightTop, 180 for
+    /// BottomRight, 270 for LeftBottom, otherwise 0.
     /// </summary>
     public static int RotationNeeded90Degree(System.IO.Stream TheStream)
     {
@@ -25,9 +25,8 @@ namespace eCAM.Core.Helpers
         case ExifOrientation.TopLeft:
           Rotation = 0;
           break;
-        // RightTop, like every unlisted orientation, yields 0.
         case ExifOrientation.RightTop:
-          Rotation = 0;
+          Rotation = 90;
           break;
         default:
           Rotation = 0;

@@ -28,9 +28,9 @@ namespace eCAM.Core.ViewModels
           var WardId = string.IsNullOrEmpty(SelectedWard.entryPeriod) ? -1 : int.Parse(SelectedWard.entryPeriod);
           var ce = DataManager.Instance.getAuditedRoomsForWardID(SelectedWard.pkWardId, "audit", WardId);
           var AuditedQuestionCount = ce.Where(x => x.DomainId == SelectedDomain.pkDomainId).Count();
-          var TotalQuestionCount = questionnaireClass.Questionnaires.Where(x => x.fkDomainId == SelectedDomain.pkDomainId).Count();
-          // A domain with no questionnaires has a total of 0, so it is always marked Completed,
-          // even with nothing audited.
+          var TotalQuestionCount = questionnaireClass?.Questionnaires?.Where(x => x.fkDomainId == SelectedDomain.pkDomainId).Count() ?? 0;
+          // A domain with no questionnaires (or none cached) has a total of 0, so it is always
+          // marked Completed, even with nothing audited.
           if (AuditedQuestionCount >= TotalQuestionCount)
           {
             SelectedDomain.CompletionStatus = (int)Models.Domain.CompletionStatus.Completed;

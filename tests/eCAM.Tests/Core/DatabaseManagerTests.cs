@@ -119,12 +119,23 @@ namespace eCAM.Tests.Core
             Assert.Equal(DBConstants.DBVERSION, db.ExecuteScalar<int>(DBConstants.SELECT_VERSION_FROM_DBVERSION));
         }
 
+        class NoTable : EntityBase<long> { }
+
+        [Fact]
+        public void AFailedSaveReleasesTheLockAndAFailedBatchReportsFalse()
+        {
+            Assert.ThrowsAny<Exception>(() => db.SaveItem<NoTable, long>(new NoTable { Id = 1 }, new ItemSaveConfigs { ShouldLock = true }));
+            Assert.True(System.Threading.Tasks.Task.Run(() => db.DeleteItems<User, long>(new[] { new User { Id = 1 } })).Wait(5000));
+            Assert.False(db.DeleteItems<NoTable, long>(new[] { new NoTable { Id = 1 } }));
+        }
+
         [Fact]
         public void EntitiesHospitalsAndEvidenceUseTheirOwnTables()
         {
             db.SaveItem<User, long>(new User { Id = 1, UserName = "a" }, null);
             db.SaveItem<User, long>(new User { Id = 2, UserName = "b" }, null);
             Assert.Equal(2, db.GetItemsCount<User, long>());
+            Assert.Equal(new[] { "a", "b" }, db.GetItemsWithIndexedProperty<User, long>("Id", new object[] { 1L, 2L }).Select(u => u.UserName).OrderBy(n => n));
             db.SaveHospitalItems(new[] { new Hospital { hospitalCode = "H1" } });
             db.SaveHospitalItems(new[] { new Hospital { hospitalCode = "H2" } });
             Assert.Equal("H2", db.GetHospitalItems().Single().hospitalCode);

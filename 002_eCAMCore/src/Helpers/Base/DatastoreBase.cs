@@ -1,6 +1,7 @@
 using SQLite;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using eCAM.Core.Abstract;
 
 using System.Linq;
@@ -130,9 +131,7 @@ namespace eCAM.Core.Helpers.Base
         private T GetItemDoubleKey<T, TKey>(TKey id) where T : IDataEntity<TKey>, new()
         {
             double doubleId = (double)(object)id;
-            // The double key is sent as its culture-dependent ToString text, so the parameter is a
-            // string, not a number.
-            return DeferredQuery<T>(string.Format("SELECT * FROM {0} WHERE Id = ?", typeof(T).Name), doubleId.ToString()).SingleOrDefault();
+            return DeferredQuery<T>(string.Format("SELECT * FROM {0} WHERE Id = ?", typeof(T).Name), doubleId).SingleOrDefault();
         }
 
         private T GetItemLongKey<T, TKey>(TKey id) where T : IDataEntity<TKey>, new()
@@ -149,7 +148,7 @@ namespace eCAM.Core.Helpers.Base
 
 		/// <summary>
 		/// All items share one transaction under the static lock; if one fails, every row rolls
-		/// back and the error is only logged. The method still returns true.
+		/// back, the error is logged and false is returned.
 		/// </summary>
 		internal bool SaveItems<T, TKey>(IEnumerable<T> items, bool HardReplace = true) where T : IDataEntity<TKey>, new()
         {
@@ -171,6 +170,7 @@ namespace eCAM.Core.Helpers.Base
                     this.Rollback();
 
 					this.saveErrorLog(string.Format("{0:d/M/yyyy HH:mm:ss}", DateTime.Now), e.Message+" "+e.StackTrace);
+					return false;
                 }
             }
             return true;
@@ -187,35 +187,38 @@ namespace eCAM.Core.Helpers.Base
 			bool isLockTaken = false;
 			if (Configs != null && Configs.ShouldLock)
 			{
-				// Monitor.Exit below is skipped if a save throws, so the lock is only released on
-				// the success path.
 				Monitor.Enter(locker, ref isLockTaken);
 			}
 
-			if (HardReplace) {
-				id = SaveSimple<T,TKey>(item);
-			}
-			else 
+			try
 			{
-				if (keyType == typeof(int))
-					id = this.SaveItemIntKey<T, TKey>(item);
-				else if (keyType == typeof(Guid))
-					id = this.SaveItemGuidKey<T, TKey>(item);
-				else if (keyType == typeof(string))
-					id = this.SaveItemStringKey<T, TKey>(item);
-				else if (keyType == typeof(double))
-					id = this.SaveItemDoubleKey<T, TKey>(item);
-				else if (keyType == typeof(long))
-					id = this.SaveItemLongKey<T, TKey>(item);
-				else if (keyType == typeof(short))
-					id = this.SaveItemShortKey<T, TKey>(item);
-				else
-					throw new NotSupportedException ("This type of primary key is not currently supported");
+				if (HardReplace) {
+					id = SaveSimple<T,TKey>(item);
+				}
+				else 
+				{
+					if (keyType == typeof(int))
+						id = this.SaveItemIntKey<T, TKey>(item);
+					else if (keyType == typeof(Guid))
+						id = this.SaveItemGuidKey<T, TKey>(item);
+					else if (keyType == typeof(string))
+						id = this.SaveItemStringKey<T, TKey>(item);
+					else if (keyType == typeof(double))
+						id = this.SaveItemDoubleKey<T, TKey>(item);
+					else if (keyType == typeof(long))
+						id = this.SaveItemLongKey<T, TKey>(item);
+					else if (keyType == typeof(short))
+						id = this.SaveItemShortKey<T, TKey>(item);
+					else
+						throw new NotSupportedException ("This type of primary key is not currently supported");
+				}
 			}
-
-			if (isLockTaken)
+			finally
 			{
-				Monitor.Exit(locker);
+				if (isLockTaken)
+				{
+					Monitor.Exit(locker);
+				}
 			}
             return id;
         }
@@ -388,7 +391,7 @@ namespace eCAM.Core.Helpers.Base
 
         /// <summary>
         /// Same contract as SaveItems: one transaction, rollback on any failure, error logged, and
-        /// true returned either way.
+        /// false returned then.
         /// </summary>
         public bool DeleteItems<T, TKey>(IEnumerable<T> items) where T : IDataEntity<TKey>, new()
         {
@@ -410,6 +413,7 @@ namespace eCAM.Core.Helpers.Base
                     this.Rollback();
 
 					this.saveErrorLog(string.Format("{0:d/M/yyyy HH:mm:ss}", DateTime.Now), e.Message+" "+e.StackTrace);
+					return false;
                 }
             }
             return true;
@@ -511,18 +515,18 @@ namespace eCAM.Core.Helpers.Base
 
 
 		/// <summary>
-		/// Builds column = ? OR column = ? with one placeholder per key. Non-string keys become
-		/// null under the cast and match on the empty string. An empty Keys array leaves a dangling
-		/// WHERE.
+		/// Builds column = ? OR column = ? with one placeholder per key, each key as invariant text
+		/// (null as the empty string). An empty Keys array matches no row.
 		/// </summary>
 		public IEnumerable<T> GetItemsWithIndexedProperty<T, TKey>(String ColumnName, Object[] Keys) where T : IDataEntity<TKey>, new()
 		{
 			String CmmdString = "SELECT * FROM " + typeof(T).Name + " WHERE "; 
 			List<object> args = new List<object>();
+			if (Keys.Length == 0) return new List<T>();
 
 			int i = 0;
 			for (int j = 0; j < Keys.Length; j++) {
-				string str = Keys [j] as string;
+				string str = Convert.ToString(Keys [j], CultureInfo.InvariantCulture);
 				if (j == 0) {
 					CmmdString += ColumnName + " = ?";
 				} else {
