@@ -1,6 +1,8 @@
 // Stand-in of the Android API (Android.App): Activity with its lifecycle, results and options menu,
 // Application, Service, the manifest attributes, dialogs (AlertDialog, ProgressDialog),
 // notifications and pending intents. The device (Device.cs) drives the lifecycle.
+// As on Android 8 and later, notification channels outlive the app's process (they are kept for the
+// run, across devices), and StartForeground rejects a notification whose channel has importance None.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -173,6 +175,9 @@ namespace Android.App
         public void StopSelf() => Device.StopService(GetType());
         public void StartForeground(int id, Notification notification)
         {
+            var channel = notification.ChannelId == null ? null : ((NotificationManager)GetSystemService(Context.NotificationService)).GetNotificationChannel(notification.ChannelId);
+            if (channel?.Importance == NotificationImportance.None)
+                throw new Java.Lang.RuntimeException("Bad notification for startForeground: invalid channel for service notification: " + notification);
             ForegroundId = id;
             Device.PostNotification(id, notification);
         }
@@ -471,7 +476,7 @@ namespace Android.App
 
     public class NotificationManager : Java.Lang.Object
     {
-        internal readonly Dictionary<string, NotificationChannel> Channels = new Dictionary<string, NotificationChannel>();
+        static readonly Dictionary<string, NotificationChannel> Channels = new Dictionary<string, NotificationChannel>();
         public void CreateNotificationChannel(NotificationChannel channel) { lock (Channels) Channels[channel.Id] = channel; }
         public NotificationChannel GetNotificationChannel(string channelId) { lock (Channels) return Channels.TryGetValue(channelId, out var c) ? c : null; }
         public void Notify(int id, Notification notification) => Android.Device.Require().PostNotification(id, notification);

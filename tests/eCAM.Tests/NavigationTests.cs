@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Android.Content;
+using Android.OS;
 using eCAM.Android;
 using eCAM.Android.Services;
 using eCAM.Core;
@@ -110,6 +112,41 @@ namespace eCAM.Tests
             dm.mCache.mRandomAreas = new List<object>();
             try { Assert.Contains("Ward data missing", StartAreas(new Ward { pkWardId = "201" })); }
             finally { dm.mCache.mRandomAreas = randomAreas; }
+        }
+
+        [Fact]
+        public void StartingTheServiceAgainKeepsOneLockAndTimerAndStoppingOrSwipingItAwayReleasesThem()
+        {
+            LogIn();
+            int timeout = AppConfigurations.SessionTimeoutInSeconds;
+            try
+            {
+                AppConfigurations.SessionTimeoutInSeconds = 2;
+                Zones();
+                Intent Action(string action) => new Intent(device.Application, typeof(MainBackgroundService)).SetAction(action);
+                MainBackgroundService service = null;
+                ReferenceCountedLock[] Start()
+                {
+                    device.Application.StartService(Action(MainBackgroundService.Start));
+                    device.RunUntilIdle();
+                    service = device.Services.OfType<MainBackgroundService>().Single();
+                    return new[] { "wakeLock", "wifiLock" }.Select(f => (ReferenceCountedLock)typeof(MainBackgroundService).GetField(f, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service)).ToArray();
+                }
+
+                var locks = Start();
+                Start();   // a second Start without a Stop between
+                device.Application.StartService(Action(MainBackgroundService.Stop));
+                device.RunUntilIdle();
+                Assert.All(locks, l => Assert.False(l.IsHeld));
+                Assert.False(device.WaitFor(() => device.CurrentActivity is LoginActivity, 4000));   // no inactivity timer left
+
+                locks = Start();
+                service.OnTaskRemoved(null);   // swiped away from recents
+                device.RunUntilIdle();
+                Assert.Empty(device.Services);
+                Assert.All(locks, l => Assert.False(l.IsHeld));
+            }
+            finally { AppConfigurations.SessionTimeoutInSeconds = timeout; }
         }
 
         string StartAreas(Ward ward)

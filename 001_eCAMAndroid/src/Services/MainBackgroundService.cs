@@ -85,8 +85,11 @@ namespace eCAM.Android.Services
 
         public override void OnDestroy()
         {
-            // A destroyed service leaves no inactivity callback behind.
+            // A destroyed service (stopped, or swiped away from recents) leaves no inactivity
+            // callback and no lock behind.
             _pageTimer?.Dispose();
+            ReleaseWifiLock();
+            ReleaseWakeLock();
             base.OnDestroy();
         }
 
@@ -103,7 +106,8 @@ namespace eCAM.Android.Services
             AquireWifiLock();
             AquireWakeLock();
             InitService();
-            //Resettng Inactivity timer
+            //Resettng Inactivity timer; a second Start replaces the pending one
+           _pageTimer?.Dispose();
            _pageTimer = new Core.PCLTimer(InvokeTimerCallBack, SessionTimeoutInSeconds);
         }
 
@@ -191,7 +195,7 @@ namespace eCAM.Android.Services
             // is skipped.
             if ((int)Build.VERSION.SdkInt >= 26 && !ChannelCreated)
             {
-                NotificationChannel notificationChannel = new NotificationChannel(Channel_ID, Channel_Name, NotificationImportance.None);
+                NotificationChannel notificationChannel = new NotificationChannel(Channel_ID, Channel_Name, NotificationImportance.Low);
                 notificationChannel.EnableLights(true);
                 notificationChannel.EnableVibration(true);
                 notificationManager.CreateNotificationChannel(notificationChannel);
@@ -216,7 +220,9 @@ namespace eCAM.Android.Services
         private void AquireWakeLock()
         {
             PowerManager p = (PowerManager)GetSystemService(Context.PowerService);
-            // A partial wake lock keeps the CPU running with the screen off.
+            // A partial wake lock keeps the CPU running with the screen off. A second Start
+            // releases the first one before it is replaced.
+            ReleaseWakeLock();
             wakeLock = p.NewWakeLock(WakeLockFlags.Partial, "PartialWakeLockTag");
             wakeLock.Acquire();
         }
@@ -233,11 +239,13 @@ namespace eCAM.Android.Services
 
         private void AquireWifiLock()
         {
-            // The Wi-Fi lock object is reused across starts; only Acquire runs again.
+            // The Wi-Fi lock object is reused across starts. It is reference counted, so a second
+            // Start acquires it only when it is not held, and one Release in Stop frees it.
             if (wifiLock == null)
                 wifiLock = wifiManager.CreateWifiLock(WifiMode.Full, "talmelia_wifi_lock");
 
-            wifiLock.Acquire();
+            if (!wifiLock.IsHeld)
+                wifiLock.Acquire();
         }
 
         private void ReleaseWifiLock()
