@@ -95,6 +95,14 @@ namespace eCAM.Tests
             device.Row(2);
             Assert.Equal(1, view.GetSelectedItem().pkItemId);
             Assert.Single(view.GetAdapterItems(), i => i.Selected);
+
+            // one click selects at once: the items set again, a tap still raises ItemClick once
+            int clicks = 0;
+            view.OneClickSelect = true;
+            view.ItemClick += (s, position) => clicks++;
+            view.SetAdapterItems(view.GetAdapterItems());
+            device.Row(0);
+            Assert.Equal(1, clicks);
         }
 
         [Fact]
@@ -116,6 +124,7 @@ namespace eCAM.Tests
             var strings = view.GetCheckboxItems(hospitals, "H2");
             Assert.Equal(new[] { false, true }, strings.Select(i => i.Selected));
             Assert.Equal("General", strings[1].Title);
+            Assert.Equal(new[] { false, false }, view.GetCheckboxItems(hospitals, (string)null).Select(i => i.Selected));   // nothing selected
 
             // two items with the selected id, or a key type it does not handle: no items
             hospitals.Add(new Hospital { hospitalCode = "H2" });

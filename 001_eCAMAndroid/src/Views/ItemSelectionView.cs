@@ -91,8 +91,9 @@ namespace eCAM.Android.Views
             items.Add(new CheckBox_ListItem() { Title = "Items not available", Disabled = true });
 
             _Adapter.SetItems(items);
-            // The handler is added every time this runs and never removed, so calling it again on
-            // the same adapter raises ItemClick once more per click.
+            // The handler is removed before it is added, so calling this again on the same adapter
+            // still raises ItemClick once per click.
+            _Adapter.ItemClick -= Adapter_ItemClick;
             _Adapter.ItemClick += Adapter_ItemClick;
             _recyclerView.SetAdapter(_Adapter);
         }
@@ -149,12 +150,14 @@ namespace eCAM.Android.Views
             }
 
             _Adapter.SetItems(items);
+            _Adapter.ItemClick -= Adapter_ItemClick;
             _Adapter.ItemClick += Adapter_ItemClick;
             _recyclerView.SetAdapter(_Adapter);
         }
 
         public void SetAdapterItems(CheckBoxItemAdapter _adapter)
         {
+            _adapter.ItemClick -= Adapter_ItemClick;
             _adapter.ItemClick += Adapter_ItemClick;
             _recyclerView.SetAdapter(_adapter);          
         }
@@ -187,8 +190,9 @@ namespace eCAM.Android.Views
 
 
         /// <summary>
-        /// Only Int64, Guid and string keys produce items; any other key type, and any exception in
-        /// the conversion, gives back an empty list.
+        /// Only Int64, Guid and string keys (and nullable Int64 and Guid) produce items; a null id
+        /// selects none. Any other key type, and any exception in the conversion, gives back an
+        /// empty list.
         /// </summary>
         public List<CheckBox_ListItem> GetCheckboxItems<T, Tkey>(List<T> lstItems, Tkey SelectedItemId)
             where T : class, IItemSecection<Tkey> , new()
@@ -197,19 +201,19 @@ namespace eCAM.Android.Views
 
             try
             {
-                if (SelectedItemId is Int64)
+                if (SelectedItemId is Int64 || typeof(Tkey) == typeof(Int64?))
                 {
-                    var lstintitems = (Int64)(object)SelectedItemId;
+                    var lstintitems = (Int64?)(object)SelectedItemId;
                     Items = this.GetCheckboxsFromListView<T, Tkey>(lstItems, (lstintitems));
                 }
 
-                if (SelectedItemId is Guid)
+                if (SelectedItemId is Guid || typeof(Tkey) == typeof(Guid?))
                 {
-                    var lstguiditems = (Guid)(object)SelectedItemId;
+                    var lstguiditems = (Guid?)(object)SelectedItemId;
                     Items = this.GetCheckboxsFromListView<T, Tkey>(lstItems, (lstguiditems));
                 }
 
-                if (SelectedItemId is string)
+                if (SelectedItemId is string || typeof(Tkey) == typeof(string))
                 {
                     var lstguiditems = (string)(object)SelectedItemId;
                     Items = this.GetCheckboxsFromListView<T, Tkey>(lstItems, (lstguiditems));
