@@ -651,6 +651,7 @@ There {s1} {rm_haveAuditedButNotSubmited} {rm} that {s2} partially audited and w
                                 catch ( Exception e )
                                     {
                                     Console.WriteLine(e);
+                                    ShowAlertOk("Ops, something went wrong...");
                                     }
                             });
             HideHUD();
@@ -891,21 +892,31 @@ If the issue still exist , contact your IT administrator for help"));
             // StartNew with an async lambda returns a Task<Task>. Unwrap makes the await also wait
             // for LoadAreaWithQuestionData, so CompressedAreaData is filled before the intent is
             // built.
-            await Task.Factory.StartNew(async () =>
-                                        {
-                                            // If the row's ID has no matching ward area, _tmp is
-                                            // null and the null is serialised as it is. Duplicate
-                                            // IDs make SingleOrDefault throw.
-                                            var _tmp = ViewModel.mWardArea.Where(X => X.pkWardAreaId == model.Id).SingleOrDefault();
-                                            if ( AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised )
-                                                {
-                                                var tmp = await ViewModel.LoadAreaWithQuestionData(_tmp).ConfigureAwait(false);
-                                                _tmp = tmp;
-                                                }
+            try
+                {
+                await Task.Factory.StartNew(async () =>
+                                            {
+                                                // If the row's ID has no matching ward area, _tmp is
+                                                // null and the null is serialised as it is. Duplicate
+                                                // IDs make SingleOrDefault throw.
+                                                var _tmp = ViewModel.mWardArea.Where(X => X.pkWardAreaId == model.Id).SingleOrDefault();
+                                                if ( AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised )
+                                                    {
+                                                    var tmp = await ViewModel.LoadAreaWithQuestionData(_tmp).ConfigureAwait(false);
+                                                    _tmp = tmp;
+                                                    }
 
 
-                                            CompressedAreaData = ViewModel.CompressByteArray(JsonSerializerHelper.SerializeObject(_tmp));
-                                        }).Unwrap();
+                                                CompressedAreaData = ViewModel.CompressByteArray(JsonSerializerHelper.SerializeObject(_tmp));
+                                            }).Unwrap();
+                }
+            catch ( Exception )
+                {
+                // A failed load leaves the questionnaire closed, with the HUD hidden and a message.
+                HideHUD();
+                ShowAlertOk("Ops, something went wrong...");
+                return false;
+                }
             RunOnUiThread(() =>
                             {
                                 Intent intent = new Intent(_Context , typeof(RoomQuestionnaireActivity));

@@ -115,6 +115,33 @@ namespace eCAM.Tests
         }
 
         [Fact]
+        public void ARoomWhoseDataDoesNotLoadShowsAMessageInsteadOfTheLoadingHud()
+        {
+            var dm = LogIn();
+            var synchType = AppConfigurations.SynchType;
+            dm.mDBManager.deleteWardsByIDandAuditType("201", "audit", int.Parse(dm.GetWardEntrySlot("201").pkDMTFrequencyWardsId));
+            try
+            {
+                Zones();
+                device.Row(0);
+                device.Row(0);
+                device.Row(1);
+                Assert.True(device.WaitForText("#0 Bay 1 - A1-01"));
+                AppConfigurations.SynchType = AppConfigurations.eCAMSyncronisation.Optimised;   // a room's questions are read from the store,
+                dm.mDBManager.DeleteAll<Question>();                                             // which lacks them
+                var screen = device.Row(0);
+                Assert.StartsWith("== AreasViewActivity", screen);
+                Assert.DoesNotContain("-- progress:", screen);
+                Assert.Contains("Ops, something went wrong...", screen);
+            }
+            finally
+            {
+                AppConfigurations.SynchType = synchType;
+                Assert.Equal("Success", dm.mSynchHelper.StartDownloadData(true));
+            }
+        }
+
+        [Fact]
         public void StartingTheServiceAgainKeepsOneLockAndTimerAndStoppingOrSwipingItAwayReleasesThem()
         {
             LogIn();
