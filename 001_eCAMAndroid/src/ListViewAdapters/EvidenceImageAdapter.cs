@@ -102,10 +102,12 @@ public class EvidenceImageAdapter : CheckBoxItemAdapter
             {
                 Bitmap StpImage = Base64ToBitmap(imageEvidence.Data);
                 ViewHolder.ThumbnailImageView.SetImageBitmap(StpImage);
+                ViewHolder.ThumbnailImageView.Visibility = ViewStates.Visible;
+                ViewHolder.ViewLargeImageTextView.Visibility = ViewStates.Visible;
             }
             else
             {
-                // Hidden views are never set back to Visible when the holder is rebound.
+                // A recycled holder hidden here is shown again above when it is rebound to an image.
                 ViewHolder.ThumbnailImageView.Visibility = ViewStates.Invisible;
                 ViewHolder.ViewLargeImageTextView.Visibility = ViewStates.Invisible;
             }
