@@ -253,10 +253,8 @@ namespace eCAM.Core
             if (zoneCounts != null && zoneCounts.Zone != null && zoneCounts.Zone.Length == 1)
                 return true;
             int zoneCount = 0;
-            if (AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised && (zoneCounts == null || zoneCounts.Zone == null))
-                return true; //no zones from DataCounts since no questionnaires available
             if (zoneCounts == null || zoneCounts.Zone == null)
-                return false;
+                return AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised; //no zones from DataCounts since no questionnaires available
             foreach (Zone mZone in zoneCounts.Zone)
             {
                 if (DataManager.Instance.hasAccessTolLevel<Zone>(mZone.hierarchyId))

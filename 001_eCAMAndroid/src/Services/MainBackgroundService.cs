@@ -107,8 +107,7 @@ namespace eCAM.Android.Services
             AquireWakeLock();
             InitService();
             //Resettng Inactivity timer; a second Start replaces the pending one
-           _pageTimer?.Dispose();
-           _pageTimer = new Core.PCLTimer(InvokeTimerCallBack, SessionTimeoutInSeconds);
+            ResetTimer();
         }
 
         private void ResetTimer()
