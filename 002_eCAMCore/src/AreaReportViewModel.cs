@@ -6,8 +6,6 @@ using System.Linq;
 using eCAM.Core.Helpers;
 using eCAM.Core.Models;
 
-using eCAM.Core.Helpers;
-
 using eCAM.Core.Models.Evidence;
 
 namespace eCAM.Core
@@ -85,11 +83,11 @@ namespace eCAM.Core
             {
                 // The SixRectifications template has seven columns: the room title plus six
                 // departments.
-                strTable = strTableFiveRectification;
+                strTable = strTableSixRectification;
             }
 			if (DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.FiveRectifications))
 			{
-				strTable = strTableFiveSERectification;
+				strTable = strTableFiveRectification;
 			}
             if (DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.FacilitiesRectificationsOnly))
             {
@@ -107,7 +105,7 @@ namespace eCAM.Core
 			{
                 // The fourth department heading is filled in from localisation here, because the
                 // template leaves it as a placeholder.
-                strTable = strTableEnvironmental.Replace("{FOURTHRECTNAME}", Localisation.LocalisationStrings["localisation_Environmental_key"]);
+                strTable = strTableEnvironmental.Replace("{FOURTHRECTNAME}", Localisation.LocalisationStrings[Localisation.localisation_Environmental_key]);
 			}
 
             AreaAudited roomAudited = DataManager.Instance.getAuditedAreaForWardAreaID(curWardArea.pkWardAreaId,AuditType,SlotId);
@@ -245,7 +243,7 @@ namespace eCAM.Core
 				//End of Q&A
 				if (!string.IsNullOrEmpty(FacilitiesRectifications))
 				{
-					FacilitiesRectifications = "</br></br><b>" + Localisation.LocalisationStrings["localisation_Facilities_key"] + " Rectifications</b>" + FacilitiesRectifications;
+					FacilitiesRectifications = "</br></br><b>" + Localisation.LocalisationStrings[Localisation.localisation_Facilities_key] + " Rectifications</b>" + FacilitiesRectifications;
                     try
                     {
                         if(!string.IsNullOrEmpty(rqp.strFacilitiesComments))
@@ -261,7 +259,7 @@ namespace eCAM.Core
 				}
 				if (!string.IsNullOrEmpty(NursingRectifications))
 				{
-					NursingRectifications = "</br></br><b>" + Localisation.LocalisationStrings["localisation_Nursing_key"] + " Rectifications</b>" + NursingRectifications;
+					NursingRectifications = "</br></br><b>" + Localisation.LocalisationStrings[Localisation.localisation_Nursing_key] + " Rectifications</b>" + NursingRectifications;
 					try
 					{
 						if (!string.IsNullOrEmpty(rqp.strNursingComments))
@@ -277,7 +275,7 @@ namespace eCAM.Core
 				}
 				if (!string.IsNullOrEmpty(EnvironmentalRectifications))
 				{
-					EnvironmentalRectifications = "</br></br><b>" + Localisation.LocalisationStrings["localisation_Environmental_key"] + " Rectifications</b>" + EnvironmentalRectifications;
+					EnvironmentalRectifications = "</br></br><b>" + Localisation.LocalisationStrings[Localisation.localisation_Environmental_key] + " Rectifications</b>" + EnvironmentalRectifications;
 					try
 					{
 						if (!string.IsNullOrEmpty(rqp.strEnvironmentalComments))
@@ -293,7 +291,7 @@ namespace eCAM.Core
 				}
 				if (!string.IsNullOrEmpty(PortersRectifications))
 				{
-					PortersRectifications =  "</br></br><b>" + Localisation.LocalisationStrings["localisation_Porters_key"] + " Rectifications</b>" + PortersRectifications;
+					PortersRectifications =  "</br></br><b>" + Localisation.LocalisationStrings[Localisation.localisation_Porters_key] + " Rectifications</b>" + PortersRectifications;
 					try
 					{
 						if (!string.IsNullOrEmpty(rqp.strPortersComments))
@@ -309,7 +307,7 @@ namespace eCAM.Core
 				}
 				if (!string.IsNullOrEmpty(BedsRectifications))
 				{
-					BedsRectifications = "</br></br><b>" + Localisation.LocalisationStrings["localisation_Beds_key"] + " Rectifications</b>" + BedsRectifications;
+					BedsRectifications = "</br></br><b>" + Localisation.LocalisationStrings[Localisation.localisation_Beds_key] + " Rectifications</b>" + BedsRectifications;
 					try
 					{
 						if (!string.IsNullOrEmpty(rqp.strBedsComments))
@@ -327,7 +325,7 @@ namespace eCAM.Core
 				// Estates gets only its heading here; its comments are already inline.
 				if (!string.IsNullOrEmpty(EstatesRectifications))
 				{
-					EstatesRectifications = "</br></br><b>" + Localisation.LocalisationStrings["localisation_Estates_key"] + " Rectifications</b>" + EstatesRectifications;
+					EstatesRectifications = "</br></br><b>" + Localisation.LocalisationStrings[Localisation.localisation_Estates_key] + " Rectifications</b>" + EstatesRectifications;
 				}
 
                 // Photo evidence is drawn at a fixed 460 by 320 size regardless of the stored
@@ -346,10 +344,10 @@ namespace eCAM.Core
                             // Guid.Parse throws on a malformed string, and nothing in this method
                             // catches it, so the whole report fails.
                             Guid imageEvGuid = Guid.Parse(strGUID);
-                            ImageEvidence TestPhoto = DataManager.Instance.GetImageEvidence(imageEvGuid);
+                            ImageEvidence photoEvidence = DataManager.Instance.GetImageEvidence(imageEvGuid);
                             // The evidence Data is placed directly after the base64 data-URI
                             // prefix, so it must already be base64 text.
-                            FacilitiesRectifications = FacilitiesRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", TestPhoto.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
+                            FacilitiesRectifications = FacilitiesRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", photoEvidence.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
 
                         }
                     }
@@ -361,8 +359,8 @@ namespace eCAM.Core
                         if (!string.IsNullOrEmpty(strGUID))
                         {
                             Guid imageEvGuid = Guid.Parse(strGUID);
-                            ImageEvidence TestPhoto = DataManager.Instance.GetImageEvidence(imageEvGuid);
-                            EstatesRectifications = EstatesRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", TestPhoto.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
+                            ImageEvidence photoEvidence = DataManager.Instance.GetImageEvidence(imageEvGuid);
+                            EstatesRectifications = EstatesRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", photoEvidence.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
 
                         }
                     }
@@ -374,8 +372,8 @@ namespace eCAM.Core
                         if (!string.IsNullOrEmpty(strGUID))
                         {
                             Guid imageEvGuid = Guid.Parse(strGUID);
-                            ImageEvidence TestPhoto = DataManager.Instance.GetImageEvidence(imageEvGuid);
-                            NursingRectifications = NursingRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", TestPhoto.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
+                            ImageEvidence photoEvidence = DataManager.Instance.GetImageEvidence(imageEvGuid);
+                            NursingRectifications = NursingRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", photoEvidence.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
 
                         }
                     }
@@ -387,8 +385,8 @@ namespace eCAM.Core
                         if (!string.IsNullOrEmpty(strGUID))
                         {
                             Guid imageEvGuid = Guid.Parse(strGUID);
-                            ImageEvidence TestPhoto = DataManager.Instance.GetImageEvidence(imageEvGuid);
-                            EnvironmentalRectifications = EnvironmentalRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", TestPhoto.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
+                            ImageEvidence photoEvidence = DataManager.Instance.GetImageEvidence(imageEvGuid);
+                            EnvironmentalRectifications = EnvironmentalRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", photoEvidence.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
 
                         }
                     }
@@ -400,8 +398,8 @@ namespace eCAM.Core
                         if (!string.IsNullOrEmpty(strGUID))
                         {
                             Guid imageEvGuid = Guid.Parse(strGUID);
-                            ImageEvidence TestPhoto = DataManager.Instance.GetImageEvidence(imageEvGuid);
-                            PortersRectifications = PortersRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", TestPhoto.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
+                            ImageEvidence photoEvidence = DataManager.Instance.GetImageEvidence(imageEvGuid);
+                            PortersRectifications = PortersRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", photoEvidence.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
 
                         }
                     }
@@ -413,8 +411,8 @@ namespace eCAM.Core
                         if (!string.IsNullOrEmpty(strGUID))
                         {
                             Guid imageEvGuid = Guid.Parse(strGUID);
-                            ImageEvidence TestPhoto = DataManager.Instance.GetImageEvidence(imageEvGuid);
-                            BedsRectifications = BedsRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", TestPhoto.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
+                            ImageEvidence photoEvidence = DataManager.Instance.GetImageEvidence(imageEvGuid);
+                            BedsRectifications = BedsRectifications + "</br></br><img src=\"" + string.Format("{0}{1}", "data:image/png;base64, ", photoEvidence.Data) + "\"height=\"" + iDesiredHeight.ToString() + "\" width=\"" + iDesiredWidth.ToString() + "\">";
 
                         }
                     }
@@ -572,9 +570,9 @@ namespace eCAM.Core
 								  "</colgroup>\n" +
 								  "  <tr>\n" +
 								  "    <th class=\"tg-031e\">{ROOMNAME}</th>\n" +
-                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Facilities_key"] + "</th>\n" +
-                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Estates_key"] + "</th>\n" +
-                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Nursing_key"] + "</th>\n" +
+                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Facilities_key] + "</th>\n" +
+                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Estates_key] + "</th>\n" +
+                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Nursing_key] + "</th>\n" +
 								  "  </tr>\n" +
                                   "{ROWS}</table>";
 
@@ -596,7 +594,7 @@ namespace eCAM.Core
 								  "</colgroup>\n" +
 								  "  <tr>\n" +
 								  "    <th class=\"tg-031e\">{ROOMNAME}</th>\n" +
-                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Facilities_key"] + "</th>\n" +
+                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Facilities_key] + "</th>\n" +
                                   "  </tr>\n" +
                                   "{ROWS}</table>";
 
@@ -617,7 +615,7 @@ namespace eCAM.Core
 								  "</colgroup>\n" +
 								  "  <tr>\n" +
 								  "    <th class=\"tg-031e\">{ROOMNAME}</th>\n" +
-                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Nursing_key"] + "</th>\n" +
+                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Nursing_key] + "</th>\n" +
 								  "  </tr>\n" +
 								  "{ROWS}</table>";
 
@@ -642,9 +640,9 @@ namespace eCAM.Core
 								  "</colgroup>\n" +
 								  "  <tr>\n" +
 								  "    <th class=\"tg-031e\">{ROOMNAME}</th>\n" +
-								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Facilities_key"] + "</th>\n" +
-								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Estates_key"] + "</th>\n" +
-								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Nursing_key"] + "</th>\n" +
+								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Facilities_key] + "</th>\n" +
+								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Estates_key] + "</th>\n" +
+								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Nursing_key] + "</th>\n" +
                                   "    <th class=\"tg-031e\">{FOURTHRECTNAME}</th>\n" +
 								  "  </tr>\n" +
 								  "{ROWS}</table>";
@@ -653,7 +651,7 @@ namespace eCAM.Core
         /// <summary>
         /// Seven-column header (room plus six departments), selected by the SixRectifications flag.
         /// </summary>
-        private string strTableFiveRectification = "<style type=\"text/css\">\n" +
+        private string strTableSixRectification = "<style type=\"text/css\">\n" +
 								  ".tg  {border-collapse:collapse;border-spacing:0;border-color:#6c6c6c;}\n" +
 								  ".tg td{font-family:Arial, sans-serif;font-size:14px;padding:20px 40px;border-style:solid;border-width:0px;overflow:hidden;word-break:normal;border-color:#6c6c6c;color:#444;background-color:#F4F4F4;text-align: left;}\n" +
 								  ".tg th{font-family:Arial, sans-serif;text-align: left;font-size:19px;font-weight:bold;padding:20px 20px;border-style:solid;border-width:0px;overflow:hidden;word-break:normal;border-color:#6c6c6c;color:#449A39;background-color:#e7e7e7;}\n" +
@@ -672,12 +670,12 @@ namespace eCAM.Core
 								  "</colgroup>\n" +
 								  "  <tr>\n" +
 								  "    <th class=\"tg-031e\">{ROOMNAME}</th>\n" +
-								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Facilities_key"] + "</th>\n" +
-								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Estates_key"] + "</th>\n" +
-								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Nursing_key"] + "</th>\n" +
-                                  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Environmental_key"] + "</th>\n" +
-								  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Porters_key"] + "</th>\n" +
-                                  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Beds_key"] + "</th>" +
+								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Facilities_key] + "</th>\n" +
+								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Estates_key] + "</th>\n" +
+								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Nursing_key] + "</th>\n" +
+                                  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Environmental_key] + "</th>\n" +
+								  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Porters_key] + "</th>\n" +
+                                  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Beds_key] + "</th>" +
                                   "</tr>\n" +
 								  "{ROWS}</table>";
 
@@ -685,7 +683,7 @@ namespace eCAM.Core
 		/// Header selected by the FiveRectifications flag. It lists Facilities, Estates, Nursing,
 		/// Porters and Beds.
 		/// </summary>
-		private string strTableFiveSERectification = "<style type=\"text/css\">\n" +
+		private string strTableFiveRectification = "<style type=\"text/css\">\n" +
 								  ".tg  {border-collapse:collapse;border-spacing:0;border-color:#6c6c6c;}\n" +
 								  ".tg td{font-family:Arial, sans-serif;font-size:14px;padding:20px 40px;border-style:solid;border-width:0px;overflow:hidden;word-break:normal;border-color:#6c6c6c;color:#444;background-color:#F4F4F4;text-align: left;}\n" +
 								  ".tg th{font-family:Arial, sans-serif;text-align: left;font-size:19px;font-weight:bold;padding:20px 20px;border-style:solid;border-width:0px;overflow:hidden;word-break:normal;border-color:#6c6c6c;color:#449A39;background-color:#e7e7e7;}\n" +
@@ -703,11 +701,11 @@ namespace eCAM.Core
 								  "</colgroup>\n" +
 								  "  <tr>\n" +
 								  "    <th class=\"tg-031e\">{ROOMNAME}</th>\n" +
-								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Facilities_key"] + "</th>\n" +
-								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Estates_key"] + "</th>\n" +
-								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Nursing_key"] + "</th>\n" +
-								  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Porters_key"] + "</th>\n" +
-								  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Beds_key"] + "</th>" +
+								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Facilities_key] + "</th>\n" +
+								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Estates_key] + "</th>\n" +
+								  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Nursing_key] + "</th>\n" +
+								  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Porters_key] + "</th>\n" +
+								  " <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Beds_key] + "</th>" +
 								  "</tr>\n" +
 								  "{ROWS}</table>";
 
@@ -730,8 +728,8 @@ namespace eCAM.Core
                                   "</colgroup>\n" +
                                   "  <tr>\n" +
                                   "    <th class=\"tg-031e\">{ROOMNAME}</th>\n" +
-                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Facilities_key"] + "</th>\n" +
-                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings["localisation_Estates_key"] + "</th>\n" +
+                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Facilities_key] + "</th>\n" +
+                                  "    <th class=\"tg-031e\">" + Localisation.LocalisationStrings[Localisation.localisation_Estates_key] + "</th>\n" +
 								  "  </tr>\n" +
 								  "{ROWS}</table>";
     }

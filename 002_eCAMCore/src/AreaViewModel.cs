@@ -9,7 +9,6 @@ using eCAM.Core.Models;
 using eCAM.Core.Models.Evidence;
 
 using System.Diagnostics;
-using eCAM.Core;
 
 namespace eCAM.Core
 {
@@ -40,8 +39,8 @@ namespace eCAM.Core
 
         public bool isShowingFailedReAudits()
         {
-            var getFailedWard = DataManager.Instance.getFailedWardByWardID(currentWard.pkWardId);
-            if (getFailedWard != null && getFailedWard.failedRooms != null && getFailedWard.failedRooms.Count() > 0)
+            var failedWard = DataManager.Instance.getFailedWardByWardID(currentWard.pkWardId);
+            if (failedWard != null && failedWard.failedRooms != null && failedWard.failedRooms.Count() > 0)
             {
                 return true;
             }
@@ -180,15 +179,15 @@ namespace eCAM.Core
                     return null;
                 }
 
-				var x = XmlSerializerHelper.XmlDeserialize<Ward>(decompressedData) as Ward;
-                if(x != null)
+				var sampledWard = XmlSerializerHelper.XmlDeserialize<Ward>(decompressedData) as Ward;
+                if(sampledWard != null)
                 {
-                    foreach (var WardArea in x.EntrySlot.WardArea)
+                    foreach (var WardArea in sampledWard.EntrySlot.WardArea)
                     {
 
                         // SlotId is set as a side effect. Later room lookups in getAreas use the
                         // slot of the sampled ward.
-                        SlotId = Int32.Parse(x.EntrySlot.pkDMTFrequencyWardsId);
+                        SlotId = Int32.Parse(sampledWard.EntrySlot.pkDMTFrequencyWardsId);
                         WardArea.pkDMTFrequencyWardsId = SlotId;
 
                         lstWard.Add(WardArea);
@@ -319,13 +318,13 @@ namespace eCAM.Core
             // Each room gets exactly one status so that lstStatus stays parallel to lstWardAreasId
             // and lstTitle. Priority runs audited (1), then incomplete (3), then skipped (2), then
             // not started (0).
-            foreach (var curWardID in tableData.lstWardAreasId)
+            foreach (var curWardAreaId in tableData.lstWardAreasId)
             {
                 var stop = false;
 
-                foreach (var WardArea in lstAudited)
+                foreach (var auditedAreaId in lstAudited)
                 {
-                    if (curWardID.Equals(WardArea))
+                    if (curWardAreaId.Equals(auditedAreaId))
                     {
                         stop = true;
                         // If an area appears twice in lstAudited, status 1 is added twice and the
@@ -336,7 +335,7 @@ namespace eCAM.Core
 
                 if (!stop)
                 {
-                    stop = LstIncompletedRooms.Any(x => x.WardAreaID == Int32.Parse(curWardID));
+                    stop = LstIncompletedRooms.Any(x => x.WardAreaID == Int32.Parse(curWardAreaId));
                     if(stop)
                     {
                         tableData.lstStatus.Add(3);
@@ -348,10 +347,10 @@ namespace eCAM.Core
                 
                 if (!stop)
                 {
-                    foreach (var WardArea in lstSkippedAreas)
+                    foreach (var skippedAreaId in lstSkippedAreas)
                     {
 
-                        if (curWardID.Equals(WardArea))
+                        if (curWardAreaId.Equals(skippedAreaId))
                         {
                             stop = true;
                             tableData.lstStatus.Add(2);
@@ -375,8 +374,8 @@ namespace eCAM.Core
             {
                 if (isShowingFailedReAudits())
                 {
-                    var getFailedWard = DataManager.Instance.getFailedWardByWardID(currentWard.pkWardId);
-                    if (getFailedWard != null)
+                    var failedWard = DataManager.Instance.getFailedWardByWardID(currentWard.pkWardId);
+                    if (failedWard != null)
                     {
                         var tmpData = new AreasTableData();
 
@@ -385,7 +384,7 @@ namespace eCAM.Core
                         // by index.
                         for (int i = 0; i < tableData.lstWardAreasId.Count; i++)
                         {
-                            if (getFailedWard.failedRooms.Where(x => x.Failed != getPassedAreas && x.WardAreaId == tableData.lstWardAreasId[i].ToString()).Count() > 0)
+                            if (failedWard.failedRooms.Where(x => x.Failed != getPassedAreas && x.WardAreaId == tableData.lstWardAreasId[i].ToString()).Count() > 0)
                             {
                                 tmpData.lstWardAreasId.Add(tableData.lstWardAreasId[i]);
                                 tmpData.lstTitle.Add(tableData.lstTitle[i]);
@@ -439,13 +438,11 @@ namespace eCAM.Core
 
         public string getSkippedReason(string inputWardArea)
         {
-            var SkippedAreaFromWardArea = DataManager.Instance.getSkippedReasonForWardAreaID(inputWardArea,SlotId);
-            return SkippedAreaFromWardArea;
+            return DataManager.Instance.getSkippedReasonForWardAreaID(inputWardArea,SlotId);
         }
 		public int getNumberOfAuditedRoomsForWardID(int SlotId)
 		{
-			var AuditedRooms = DataManager.Instance.getNumberOfAuditedRoomsForWardID (currentWard.pkWardId, AuditType, SlotId);
-            return AuditedRooms;
+			return DataManager.Instance.getNumberOfAuditedRoomsForWardID (currentWard.pkWardId, AuditType, SlotId);
         }
 
 		public bool checkConditions(out string Title)
@@ -478,14 +475,14 @@ namespace eCAM.Core
 
 			var minRooms = tableData.lstTitle.Count;
 
-			var tmpminRooms = DataManager.Instance.mCache.mObjectCounts.SingleOrDefault (x => x.GetType () == typeof(MinimumAreasCountCollection)) as MinimumAreasCountCollection;
+			var minimumAreasCounts = DataManager.Instance.mCache.mObjectCounts.SingleOrDefault (x => x.GetType () == typeof(MinimumAreasCountCollection)) as MinimumAreasCountCollection;
 
-			if(tmpminRooms != null && tmpminRooms.parameter != null && tmpminRooms.parameter.Any())
+			if(minimumAreasCounts != null && minimumAreasCounts.parameter != null && minimumAreasCounts.parameter.Any())
 			{
 				// A configured minimum of 0 means all rooms. A minimum larger than the room count
 				// is capped to that count. For example, with a minimum of 5 and 3 rooms, all 3
 				// rooms must be audited.
-				minRooms = Int32.Parse (tmpminRooms.parameter.First().minimumRooms);
+				minRooms = Int32.Parse (minimumAreasCounts.parameter.First().minimumRooms);
                 minRooms = minRooms == 0 ? tableData.lstTitle.Count : minRooms;
 
                 //Edge Case 1
@@ -577,14 +574,12 @@ namespace eCAM.Core
             DataManager.Instance.mCache.headerParams[5] = "";
         }
 
-        public Task<WardArea> LoadAreaWithQuestionData (WardArea WardArea)
+        public Task<WardArea> LoadAreaWithQuestionData (WardArea wardArea)
         {
-            var item = WardArea;
-
             var lstQues = new List<string>();
 
             // Distinct ids keep the database query to one row per question.
-            lstQues.AddRange(item.AreaQuestion.Select(y => y.Question.pkQuestionId));
+            lstQues.AddRange(wardArea.AreaQuestion.Select(y => y.Question.pkQuestionId));
             lstQues = lstQues.Distinct().ToList();
 
             IEnumerable<Question> lstQuestionData;
@@ -592,7 +587,7 @@ namespace eCAM.Core
               lstQuestionData = DataManager.Instance.mDBManager.GetItemsWithIndexedProperty<Question, Int64>("pkQuestionId", lstQues.ToArray());
            
 
-            foreach (var AreaItem in item.AreaQuestion)
+            foreach (var AreaItem in wardArea.AreaQuestion)
             {
 
             	// SingleOrDefault throws on duplicate rows. A missing question gives null, and
@@ -605,7 +600,7 @@ namespace eCAM.Core
 
 
             // The work runs synchronously, and the result is wrapped in a completed task.
-            return Task.FromResult(item);
+            return Task.FromResult(wardArea);
         }
 	}
 }

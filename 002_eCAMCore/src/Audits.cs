@@ -70,8 +70,8 @@ namespace eCAM.Core
         {
             NonScheduled = new NonScheduledCollection();
             TreeNonScheduled = new List<TreeNode>();
-            var collectionRootElements = DataManager.Instance.mCache.mNonScheduled;
-            foreach (var item in collectionRootElements)
+            var nonScheduledRootElements = DataManager.Instance.mCache.mNonScheduled;
+            foreach (var item in nonScheduledRootElements)
             {
                 if (item.GetType() == typeof(NonScheduledCollection))
                 {
@@ -80,8 +80,8 @@ namespace eCAM.Core
                 }
             }
 
-            var collectionRootElements2 = DataManager.Instance.mCache.mHierarchy;
-            foreach (var item in collectionRootElements2)
+            var hierarchyRootElements = DataManager.Instance.mCache.mHierarchy;
+            foreach (var item in hierarchyRootElements)
             {
                 if (item.GetType() == typeof(HierarchyCollection))
                 {
@@ -114,21 +114,21 @@ namespace eCAM.Core
         private void addToTree(Ward inputWard, Hospital inputHospital, Zone inputZone)
         {
             TreeNode fileNode = new TreeNode(inputWard.wardName, "file", null, 2, inputWard.wardCode);
-            foreach (TreeNode item in TreeNonScheduled)
+            foreach (TreeNode zoneNode in TreeNonScheduled)
             {
-                if (item.nodeName == inputZone.zoneName)
+                if (zoneNode.nodeName == inputZone.zoneName)
                 {
-                    foreach (var item2 in item.nodeChild)
+                    foreach (var hospitalNode in zoneNode.nodeChild)
                     {
-                        if (item2.nodeName == inputHospital.HospitalName)
+                        if (hospitalNode.nodeName == inputHospital.HospitalName)
                         {
-                            item2.addNode(fileNode);
+                            hospitalNode.addNode(fileNode);
                             return;
                         }
                     }
 
-                    TreeNode folderNode2 = new TreeNode(inputHospital.HospitalName, "folder", fileNode, 1, null);
-                    item.addNode(folderNode2);
+                    TreeNode newHospitalNode = new TreeNode(inputHospital.HospitalName, "folder", fileNode, 1, null);
+                    zoneNode.addNode(newHospitalNode);
                     return;
                 }
             }
@@ -148,17 +148,17 @@ namespace eCAM.Core
         /// </summary>
         private string getHospitalsFromZoneID(string HospitalId, Ward curWard)
         {
-            foreach (var item in mHierarchy.Trust)
+            foreach (var trust in mHierarchy.Trust)
             {
-                if (item.pkTrustID == DataManager.Instance.getTrustID().ToString())
+                if (trust.pkTrustID == DataManager.Instance.getTrustID().ToString())
                 {
-                    foreach (var item2 in item.Zone)
+                    foreach (var zone in trust.Zone)
                     {
-                        foreach (var item3 in item2.Hospital)
+                        foreach (var hospital in zone.Hospital)
                         {
-                            if (item3.hospitalCode == HospitalId)
+                            if (hospital.hospitalCode == HospitalId)
                             {
-                                addToTree(curWard, item3, item2);
+                                addToTree(curWard, hospital, zone);
                             }
                         }
                     }
@@ -174,19 +174,19 @@ namespace eCAM.Core
         public List<String> prepareRescheduleAudits()
         {
             List<String> lstAudits = new List<String>();
-            foreach (TreeNode item in ArrayForTable)
+            foreach (TreeNode zoneNode in ArrayForTable)
             {
-                if (item.expanded)
+                if (zoneNode.expanded)
                 {
-                    foreach (TreeNode item2 in item.nodeChild)
+                    foreach (TreeNode hospitalNode in zoneNode.nodeChild)
                     {
-                        if (item2.expanded)
+                        if (hospitalNode.expanded)
                         {
-                            foreach (TreeNode item3 in item2.nodeChild)
+                            foreach (TreeNode wardNode in hospitalNode.nodeChild)
                             {
-                                if (item3.selected)
+                                if (wardNode.selected)
                                 {
-                                    lstAudits.Add(item3.wardcode);
+                                    lstAudits.Add(wardNode.wardcode);
                                 }
                             }
                         }

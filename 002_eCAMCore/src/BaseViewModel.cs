@@ -49,11 +49,8 @@ namespace eCAM.Core
         /// </summary>
         public byte[] CompressByteArray(string StringData)
         {
-            byte[] compressedBytes;
             byte[] bytes = Encoding.UTF8.GetBytes(StringData);
-            compressedBytes = DataManager.Instance.mGenericMethods.compressToByteArray(bytes);
-
-            return compressedBytes;
+            return DataManager.Instance.mGenericMethods.compressToByteArray(bytes);
         }
 
         public string DecompressByteArray(byte[] ByteArrayData)
@@ -72,11 +69,11 @@ namespace eCAM.Core
             UserWardCollection userAccess = DataManager.Instance.getUserAccessCollectionFromCache<UserWardCollection>();
             // SingleOrDefault throws when more than one profile has the same pkUserID. A null
             // cached collection or Profile array also throws here.
-            Profile userWards = userAccess.Profile.SingleOrDefault(x => x.pkUserID == DataManager.Instance.mCache.mUser.Membership.Profile.pkUserID);
-            if (userWards != null)
+            Profile userProfile = userAccess.Profile.SingleOrDefault(x => x.pkUserID == DataManager.Instance.mCache.mUser.Membership.Profile.pkUserID);
+            if (userProfile != null)
             {
                 wardsCollection = new List<Ward>();
-                wardsCollection.AddRange(userWards.Ward);
+                wardsCollection.AddRange(userProfile.Ward);
             }
             return wardsCollection;
         }

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using SQLite;
-using eCAM.Core;
-using eCAM.Core;
 
 namespace eCAM.Core
 {

@@ -164,8 +164,8 @@ namespace eCAM.Core
         public List<Object> getHospitals(string ZoneID)
         {
             mHospitalHierarchy = new List<Hospital>();
-            Hospital[] mHospitalsIDs = getHospitalsFromZoneID(ZoneID);
-            if (mHospitalsIDs == null || mHospitalsIDs.Length == 0)
+            Hospital[] zoneHospitals = getHospitalsFromZoneID(ZoneID);
+            if (zoneHospitals == null || zoneHospitals.Length == 0)
                 return new List<Object>(); //no hospitals in the current zone.
             CountsHospitalCollection hospitalCounts = DataManager.Instance.getCountsCollectionFromCache<CountsHospitalCollection>();
             ReAuditHospitalCollection hospitalReaudits = DataManager.Instance.getCountsCollectionFromCache<ReAuditHospitalCollection>();
@@ -175,7 +175,7 @@ namespace eCAM.Core
             List<Object> auditCountsData = new List<Object>();
             foreach (Hospital curHospitalCounts in hospitalCounts.Hospital)
             {
-                foreach (Hospital curHospital in mHospitalsIDs)
+                foreach (Hospital curHospital in zoneHospitals)
                 {
                     // A hospital must both belong to the zone and pass the access check to appear.
                     if (curHospital.hospitalCode == curHospitalCounts.hierarchyId && DataManager.Instance.hasAccessTolLevel<Hospital>(curHospitalCounts.hierarchyId))

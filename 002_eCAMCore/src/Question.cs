@@ -70,9 +70,9 @@ namespace eCAM.Core
             this.ActionJSON = null;
             if (this.Action != null)
             {
-                foreach (var i in this.Action)
+                foreach (var action in this.Action)
                 {
-                    i.Dispose();
+                    action.Dispose();
                 }
                 this.Action = null;
             }

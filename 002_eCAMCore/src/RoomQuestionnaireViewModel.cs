@@ -98,23 +98,23 @@ namespace eCAM.Core
         /// </summary>
         public List<QuestionTextValues> GetQuestionnaireValues()
         {
-            List<QuestionTextValues> lst = new List<QuestionTextValues>();
+            List<QuestionTextValues> questionValuesList = new List<QuestionTextValues>();
             foreach (var item in curWardArea.AreaQuestion)
             {
-                QuestionTextValues obj = new QuestionTextValues();
-                obj.QuestionName = item.Question.uQuestion;
-                obj.Active = Convert.ToInt32(item.active);
-                obj.NotEstates = Convert.ToInt32(item.Question.notEstates);
-                obj.NotFacilities = Convert.ToInt32(item.Question.notDomestic);
-                obj.NotNursing = Convert.ToInt32(item.Question.notNursing);
-                obj.NotEnvironmental = Convert.ToInt32(item.Question.notEnvironmental);
-                obj.NotPorters = Convert.ToInt32(item.Question.notPorters);
-                obj.NotBeds = Convert.ToInt32(item.Question.notBeds);
-                obj.QuestionID = item.Question.pkQuestionId;
-                obj.VersionID = item.Question.pkVersionId;
+                QuestionTextValues questionValues = new QuestionTextValues();
+                questionValues.QuestionName = item.Question.uQuestion;
+                questionValues.Active = Convert.ToInt32(item.active);
+                questionValues.NotEstates = Convert.ToInt32(item.Question.notEstates);
+                questionValues.NotFacilities = Convert.ToInt32(item.Question.notDomestic);
+                questionValues.NotNursing = Convert.ToInt32(item.Question.notNursing);
+                questionValues.NotEnvironmental = Convert.ToInt32(item.Question.notEnvironmental);
+                questionValues.NotPorters = Convert.ToInt32(item.Question.notPorters);
+                questionValues.NotBeds = Convert.ToInt32(item.Question.notBeds);
+                questionValues.QuestionID = item.Question.pkQuestionId;
+                questionValues.VersionID = item.Question.pkVersionId;
                 // Each question's likelihood and severity are kept here, and the scores below
                 // multiply them.
-                obj.RoomScores = new RoomScoresParams(item.likelihood, item.severity);
+                questionValues.RoomScores = new RoomScoresParams(item.likelihood, item.severity);
 
                 foreach (var act in item.Question.Action)
                 {
@@ -124,42 +124,42 @@ namespace eCAM.Core
                     // in its id list.
                     if (act.fkActionTypeId.Equals("1"))
                     {   //facilities
-                        obj.lstFacilitiesTextValues.Add(act.ActionTitle);
-                        obj.lstFacilitiesActionIDValues.Add(act.pkDefaultActionId);
+                        questionValues.lstFacilitiesTextValues.Add(act.ActionTitle);
+                        questionValues.lstFacilitiesActionIDValues.Add(act.pkDefaultActionId);
                     }
                     else if (act.fkActionTypeId.Equals("2"))
                     {   //estates
-                        obj.lstEstatesTextValues.Add(act.ActionTitle);
-                        obj.lstEstatesActionIDValues.Add(act.pkDefaultActionId);
+                        questionValues.lstEstatesTextValues.Add(act.ActionTitle);
+                        questionValues.lstEstatesActionIDValues.Add(act.pkDefaultActionId);
                     }
                     else if (act.fkActionTypeId.Equals("3"))
                     {   //nursing
-                        obj.lstNursingTextValues.Add(act.ActionTitle);
-                        obj.lstNursingActionIDValues.Add(act.pkDefaultActionId);
+                        questionValues.lstNursingTextValues.Add(act.ActionTitle);
+                        questionValues.lstNursingActionIDValues.Add(act.pkDefaultActionId);
                     }
                     else if (act.fkActionTypeId.Equals("4"))
                     {   //environmental 
-                        obj.lstEnvironmentalTextValues.Add(act.ActionTitle);
-                        obj.lstEnvironmentalActionIDValues.Add(act.pkDefaultActionId);
+                        questionValues.lstEnvironmentalTextValues.Add(act.ActionTitle);
+                        questionValues.lstEnvironmentalActionIDValues.Add(act.pkDefaultActionId);
                     }
                     else if (act.fkActionTypeId.Equals("5"))
                     {   //porters
-                        obj.lstPortersTextValues.Add(act.ActionTitle);
-                        obj.lstPortersActionIDValues.Add(act.pkDefaultActionId);
+                        questionValues.lstPortersTextValues.Add(act.ActionTitle);
+                        questionValues.lstPortersActionIDValues.Add(act.pkDefaultActionId);
                     }
                     else if (act.fkActionTypeId.Equals("6"))
                     {   //beds
-                        obj.lstBedsTextValues.Add(act.ActionTitle);
-                        obj.lstBedsActionIDValues.Add(act.pkDefaultActionId);
+                        questionValues.lstBedsTextValues.Add(act.ActionTitle);
+                        questionValues.lstBedsActionIDValues.Add(act.pkDefaultActionId);
                     }
                 }
 
-                int iFacilitiesRowCount = getRowCount(obj.lstFacilitiesTextValues.Count, 3);
-                int iEstatesRowCount = getRowCount(obj.lstEstatesTextValues.Count, 3);
-                int iNursingRowCount = getRowCount(obj.lstNursingTextValues.Count, 3);
-                int iEnvironmentalRowCount = getRowCount(obj.lstEnvironmentalTextValues.Count, 3);
-                int iPortersRowCount = getRowCount(obj.lstPortersTextValues.Count, 3);
-                int iBedsRowCount = getRowCount(obj.lstBedsTextValues.Count, 3);
+                int iFacilitiesRowCount = getRowCount(questionValues.lstFacilitiesTextValues.Count, 3);
+                int iEstatesRowCount = getRowCount(questionValues.lstEstatesTextValues.Count, 3);
+                int iNursingRowCount = getRowCount(questionValues.lstNursingTextValues.Count, 3);
+                int iEnvironmentalRowCount = getRowCount(questionValues.lstEnvironmentalTextValues.Count, 3);
+                int iPortersRowCount = getRowCount(questionValues.lstPortersTextValues.Count, 3);
+                int iBedsRowCount = getRowCount(questionValues.lstBedsTextValues.Count, 3);
 
                 // Every team table is given at least two rows of height, even when it has no
                 // actions. With 1 to 6 actions in 3 columns the height is 2 * 60 = 120, and with 7
@@ -171,33 +171,33 @@ namespace eCAM.Core
                 if (iBedsRowCount < 2) iBedsRowCount = 2;
                 if (iPortersRowCount < 2) iPortersRowCount = 2;
 
-                obj.FacilitiesTableHeight = iFacilitiesRowCount * 60;
+                questionValues.FacilitiesTableHeight = iFacilitiesRowCount * 60;
                 // Estates is laid out in 2 columns unless domains are in use, and unlike the other
                 // teams it has no two-row minimum here. For example, 0 actions gives a height of
                 // 0, and 5 actions gives 3 * 60 = 180.
-                obj.EstatesTableHeight = getRowCount(obj.lstEstatesTextValues.Count, 2) * 60;
+                questionValues.EstatesTableHeight = getRowCount(questionValues.lstEstatesTextValues.Count, 2) * 60;
 
                 // for Domain audit there are 3 columns, not 2, so use the above calcualtion
                 if(DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.IsUsingDomains))
-                obj.EstatesTableHeight = iEstatesRowCount * 60;
+                questionValues.EstatesTableHeight = iEstatesRowCount * 60;
 
-                obj.NursingTableHeight = iNursingRowCount * 60;
-                obj.EnvironmentalTableHeight = iEnvironmentalRowCount * 60;
-                obj.PortersTableHeight = iPortersRowCount * 60;
-                obj.BedsTableHeight = iBedsRowCount * 60;
+                questionValues.NursingTableHeight = iNursingRowCount * 60;
+                questionValues.EnvironmentalTableHeight = iEnvironmentalRowCount * 60;
+                questionValues.PortersTableHeight = iPortersRowCount * 60;
+                questionValues.BedsTableHeight = iBedsRowCount * 60;
 
                 // The full cell height is the fixed base of 80 plus the table height. For example,
                 // 4 facilities actions give 80 + 2 * 60 = 200.
-                obj.FacilitiesHeight = facilitiesCellBase + obj.FacilitiesTableHeight;
-                obj.EstatesHeight = estatesCellBase + obj.EstatesTableHeight;
-                obj.NursingHeight = nursingCellBase + obj.NursingTableHeight;
-                obj.EnvironmentalHeight = environmentalCellBase + obj.EnvironmentalTableHeight;
-                obj.PortersHeight = portersCellBase + obj.PortersTableHeight;
-                obj.BedsHeight = bedsCellBase + obj.BedsTableHeight;
+                questionValues.FacilitiesHeight = facilitiesCellBase + questionValues.FacilitiesTableHeight;
+                questionValues.EstatesHeight = estatesCellBase + questionValues.EstatesTableHeight;
+                questionValues.NursingHeight = nursingCellBase + questionValues.NursingTableHeight;
+                questionValues.EnvironmentalHeight = environmentalCellBase + questionValues.EnvironmentalTableHeight;
+                questionValues.PortersHeight = portersCellBase + questionValues.PortersTableHeight;
+                questionValues.BedsHeight = bedsCellBase + questionValues.BedsTableHeight;
 
-                lst.Add(obj);
+                questionValuesList.Add(questionValues);
             }
-            return lst;
+            return questionValuesList;
         }
 
         public void LoadQuestionnaireValuesToList()
@@ -367,12 +367,10 @@ namespace eCAM.Core
         public Core.Models.SignOffData SignOff { get; set; }
         public void Dispose()
         {
-            string strNull = null;
             strBedsComments = null;
-            strPortersComments = strEnvironmentalComments = strNursingComments = strFacilitiesComments = QuestionID = VersionID = strTitle = strNull;
-            List<string> strNullList = null;
+            strPortersComments = strEnvironmentalComments = strNursingComments = strFacilitiesComments = QuestionID = VersionID = strTitle = null;
             imgBeds = null;
-            imgPorters = imgEnvironmental = imgNursing = imgEstates = imgFacilities = strNullList;
+            imgPorters = imgEnvironmental = imgNursing = imgEstates = imgFacilities = null;
             if (mFacilitiesData != null) mFacilitiesData.Dispose();
             mFacilitiesData = null;
             if (mEstatesData != null) mEstatesData.Dispose();
@@ -406,9 +404,8 @@ namespace eCAM.Core
             this.bPortersExpanted = false;
             this.bBedsExpanted = false;
             this.strTitle = inputQuestionParams.QuestionName;
-            List<string> strNullList = null;
             imgBeds = null;
-            imgPorters = imgEnvironmental = imgNursing = imgEstates = imgFacilities = strNullList;
+            imgPorters = imgEnvironmental = imgNursing = imgEstates = imgFacilities = null;
 
             this.mFacilitiesData = new ActionsCheckBoxes(inputQuestionParams.lstFacilitiesTextValues, inputQuestionParams.lstFacilitiesActionIDValues);
 
@@ -720,8 +717,7 @@ namespace eCAM.Core
         }
         public void Dispose()
         {
-            string strNull = null;
-            VersionID = QuestionID = QuestionName = strNull;
+            VersionID = QuestionID = QuestionName = null;
             lstFacilitiesTextValues = null;
             lstFacilitiesActionIDValues = null;
             lstEstatesTextValues = null;

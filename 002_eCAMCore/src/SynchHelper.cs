@@ -523,7 +523,7 @@ namespace eCAM.Core
                 TrigerIsLoadingCache(Status);
             DataManager.Instance.getHierarchyCollections();
 
-            Status = string.Format("Loading Random {0}s", Localisation.LocalisationStrings["localisation_Area_key"]);
+            Status = string.Format("Loading Random {0}s", Localisation.LocalisationStrings[Localisation.localisation_Area_key]);
             if (NotifyUser)
                 TrigerIsLoadingCache(Status);
             DataManager.Instance.getRandomAreasForTrustCollection();
@@ -693,7 +693,7 @@ namespace eCAM.Core
                 Status = "Downloading Non-Scheduled Data";
                 DataManager.Instance.requestSOAPDataCaptureNonScheduled();
 
-                Status = string.Format("Downloading Random {0}s Data", Localisation.LocalisationStrings["localisation_Area_key"]);
+                Status = string.Format("Downloading Random {0}s Data", Localisation.LocalisationStrings[Localisation.localisation_Area_key]);
                 if (isWardsForHospital)
                     DataManager.Instance.requestSOAPCreateRandomAreasForHospitalForTrust(hospitalCode);
                 else
@@ -744,16 +744,16 @@ namespace eCAM.Core
             int count = 1;
             foreach (string wardCode in inputWardCodes)
             {
-                Status = string.Format("Re-Scheduling {0} {1}s " + count + " out of " + inputWardCodes.Count, Localisation.LocalisationStrings["localisation_Ward_key"], Localisation.LocalisationStrings["localisation_Room_key"]);
+                Status = string.Format("Re-Scheduling {0} {1}s " + count + " out of " + inputWardCodes.Count, Localisation.LocalisationStrings[Localisation.localisation_Ward_key], Localisation.LocalisationStrings[Localisation.localisation_Room_key]);
                 ReScheduleWardRooms(wardCode);
                 count++;
             }
 
 
-            Status = string.Format("Create Random {0}s", Localisation.LocalisationStrings["localisation_Area_key"]);
+            Status = string.Format("Create Random {0}s", Localisation.LocalisationStrings[Localisation.localisation_Area_key]);
             DataManager.Instance.requestSOAPCreateRandomAreasForTrust();
 
-            Status = string.Format("Loading Random {0}s", Localisation.LocalisationStrings["localisation_Area_key"]);
+            Status = string.Format("Loading Random {0}s", Localisation.LocalisationStrings[Localisation.localisation_Area_key]);
             DataManager.Instance.getRandomAreasForTrustCollection();
         }
 

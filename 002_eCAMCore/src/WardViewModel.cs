@@ -104,8 +104,7 @@ namespace eCAM.Core
 					// The entry slot is stored on the ward itself because addAuditToList and
 					// addAuditToNonScheduledList read the slot id from it and skip the ward when
 					// it is null.
-					var _EntrySlot = DataManager.Instance.GetWardEntrySlot (WardItem.pkWardId, false);
-					WardItem.EntrySlot = _EntrySlot;
+					WardItem.EntrySlot = DataManager.Instance.GetWardEntrySlot (WardItem.pkWardId, false);
 
 					//Reaudit
 
@@ -170,7 +169,7 @@ namespace eCAM.Core
                     // the exception reaches the caller of getWards.
                     int SlotId = Int32.Parse(curWard.EntrySlot.pkDMTFrequencyWardsId);
 
-                    var WardReports = DataManager.Instance.getWardReportsByWardID(curWard.pkWardId, "nonScheduled", SlotId);
+                    var wardCompleted = DataManager.Instance.getWardReportsByWardID(curWard.pkWardId, "nonScheduled", SlotId);
 
                     DateTime outDate;
 
@@ -178,7 +177,7 @@ namespace eCAM.Core
                     // than skipping the row.
                     DateTime.TryParseExact(wrd.submittedDate, pattern, null, DateTimeStyles.None, out outDate);
 
-                    NonScheduled.Add(new WardsAuditDataType(outDate, WardReports, curWard.wardName, curWard, "nonScheduled"));
+                    NonScheduled.Add(new WardsAuditDataType(outDate, wardCompleted, curWard.wardName, curWard, "nonScheduled"));
                 }
             }
             
@@ -239,9 +238,9 @@ namespace eCAM.Core
                     DateTime currentDateTime;
                     // An unparsable endDate leaves DateTime.MinValue, which lands outside the week
                     // and so falls into the not-due branch.
-                    var parsed = DateTime.TryParse(auditrow.endDate, out currentDateTime);
+                    DateTime.TryParse(auditrow.endDate, out currentDateTime);
 
-                    var WardReports = false;
+                    var wardCompleted = false;
 
                     var DueString = string.Format("{0:dd/MM/yyyy}", currentDateTime);
 					if (Type == AuditType.Available)
@@ -257,9 +256,9 @@ namespace eCAM.Core
                             if (auditrow.pendingWeek != null && auditrow.pendingWeek != "0")
                             {
 
-                                WardReports = DataManager.Instance.getWardReportsByWardID(auditrow.pkWardId, "audit", SlotId);
+                                wardCompleted = DataManager.Instance.getWardReportsByWardID(auditrow.pkWardId, "audit", SlotId);
 
-                                DueThisWeek.Add(new WardsAuditDataType(currentDateTime, WardReports, curWard.wardName, curWard, "audit"));
+                                DueThisWeek.Add(new WardsAuditDataType(currentDateTime, wardCompleted, curWard.wardName, curWard, "audit"));
                             }
                         }
                         else 
@@ -270,9 +269,9 @@ namespace eCAM.Core
                             if (auditrow.pendingYear != null && auditrow.pendingYear != "0")
                             {
 
-                                WardReports = DataManager.Instance.getWardReportsByWardID(auditrow.pkWardId, "audit", SlotId);
+                                wardCompleted = DataManager.Instance.getWardReportsByWardID(auditrow.pkWardId, "audit", SlotId);
 
-                                NotDueButAvailable.Add(new WardsAuditDataType(currentDateTime, WardReports, curWard.wardName + "  (Due " + DueString + ")", curWard, "audit"));
+                                NotDueButAvailable.Add(new WardsAuditDataType(currentDateTime, wardCompleted, curWard.wardName + "  (Due " + DueString + ")", curWard, "audit"));
                             }
                         }
 
@@ -282,7 +281,7 @@ namespace eCAM.Core
                     {
 
 
-                        WardReports = DataManager.Instance.getWardReportsByWardID(auditrow.pkWardId, "reaudit", SlotId);
+                        wardCompleted = DataManager.Instance.getWardReportsByWardID(auditrow.pkWardId, "reaudit", SlotId);
 
 						// SingleOrDefault throws if two re-audits for the same ward were ever
 						// added. The check above normally stops that from happening.
@@ -291,7 +290,7 @@ namespace eCAM.Core
 							continue;
 						}
 
-                        ReAuditDue.Add(new WardsAuditDataType(currentDateTime, WardReports, curWard.wardName + "  (Due " + DueString + ")", curWard, "reaudit"));
+                        ReAuditDue.Add(new WardsAuditDataType(currentDateTime, wardCompleted, curWard.wardName + "  (Due " + DueString + ")", curWard, "reaudit"));
                         // The id is released again so the same ward can still appear as an
                         // available audit when the count rows are processed afterwards.
                         uniqueWardIDs.Remove (strWardID);
@@ -312,8 +311,8 @@ namespace eCAM.Core
                     tmpWard.EntrySlot = tmpEntrySlot;
 
                     // The slot id here is the audit slot, not the id of tmpEntrySlot.
-                    WardReports = DataManager.Instance.getWardReportsByWardID(auditrow.pkWardId, "validation", SlotId);
-                    Validation.Add(new WardsAuditDataType(currentDateTime, WardReports, tmpWard.wardName, tmpWard, "validation"));
+                    wardCompleted = DataManager.Instance.getWardReportsByWardID(auditrow.pkWardId, "validation", SlotId);
+                    Validation.Add(new WardsAuditDataType(currentDateTime, wardCompleted, tmpWard.wardName, tmpWard, "validation"));
                 }
             }
         }

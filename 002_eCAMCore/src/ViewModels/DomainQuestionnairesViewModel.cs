@@ -20,7 +20,7 @@ namespace eCAM.Core.ViewModels
     /// Returns the selected domain's questionnaires that are not completed for this ward and entry
     /// period, each marked Skipped or Completed from its audited rooms.
     /// </summary>
-    public new List<Models.Questionnaire> GetQuestionnaires()
+    public List<Models.Questionnaire> GetQuestionnaires()
     {
       var questionnaireClass = DataManager.Instance.getDomainsCollectionFromCache<Models.Domain.QuestionnaireCollection>();
       var completedQuestionnaire = DataManager.Instance.getDomainsCollectionFromCache<Models.Domain.CompletedWardQuestionnaireCollection>();
@@ -43,18 +43,18 @@ namespace eCAM.Core.ViewModels
             return false;
           })).ToList();
         }
-        var WardId = string.IsNullOrEmpty(SelectedWard.entryPeriod) ? -1 : int.Parse(SelectedWard.entryPeriod);
-        var AuditRooms = DataManager.Instance.getAuditedRoomsForWardID(SelectedWard.pkWardId, AuditType, WardId);
+        var slotId = string.IsNullOrEmpty(SelectedWard.entryPeriod) ? -1 : int.Parse(SelectedWard.entryPeriod);
+        var AuditRooms = DataManager.Instance.getAuditedRoomsForWardID(SelectedWard.pkWardId, AuditType, slotId);
         var SelectedDomainRooms = AuditRooms.Where(x => x.DomainId == SelectedDomain.pkDomainId);
         foreach (var item in SelectedDomainRooms)
         {
           // Matches an audited room to a questionnaire by id as a string; SingleOrDefault throws
           // if two questionnaires share that id.
-          var box = Questionnaires.SingleOrDefault(x => x.pkQuestionnaireId.ToString() == item.WardAreaID && x.fkDomainId == SelectedDomain.pkDomainId);
-          if (box != null)
+          var questionnaire = Questionnaires.SingleOrDefault(x => x.pkQuestionnaireId.ToString() == item.WardAreaID && x.fkDomainId == SelectedDomain.pkDomainId);
+          if (questionnaire != null)
           {
             // Questionnaires with no audited room keep their copied status.
-            box.CompletionStatus = item.bSkiped ? (int)Models.Domain.CompletionStatus.Skipped
+            questionnaire.CompletionStatus = item.bSkiped ? (int)Models.Domain.CompletionStatus.Skipped
                   : (int)Models.Domain.CompletionStatus.Completed;
           }
         }
@@ -118,8 +118,7 @@ namespace eCAM.Core.ViewModels
       {
         
       }
-      WardArea wardArea = null;
-      return wardArea;
+      return null;
     }
     /// <summary>
     /// Title is always assigned and holds the reason when false is returned; the busy check comes
@@ -133,10 +132,10 @@ namespace eCAM.Core.ViewModels
         return false;
       }
       Title = "Must complete atleast 1 questionnare before you can proceed to the sign-off page";
-      var WardId = string.IsNullOrEmpty(SelectedWard.entryPeriod) ? -1 : int.Parse(SelectedWard.entryPeriod);
+      var slotId = string.IsNullOrEmpty(SelectedWard.entryPeriod) ? -1 : int.Parse(SelectedWard.entryPeriod);
       // Passes when at least one room of this domain has been audited for the ward and entry
       // period.
-      if (DataManager.Instance.getAuditedRoomsForWardID(SelectedWard.pkWardId, AuditType, WardId).Where(x => x.DomainId == SelectedDomain.pkDomainId).Any())
+      if (DataManager.Instance.getAuditedRoomsForWardID(SelectedWard.pkWardId, AuditType, slotId).Where(x => x.DomainId == SelectedDomain.pkDomainId).Any())
       {
         return true;
       }

@@ -13,21 +13,21 @@ namespace eCAM.Core.ViewModels
     public Hospital currentHospital { get; set; }
     public List<Models.Domains.Domain> GetDomains()
     {
-      var dClass = DataManager.Instance.getDomainsCollectionFromCache<Models.DomainsCollection.DomainsCollection>();
+      var domainsCollection = DataManager.Instance.getDomainsCollectionFromCache<Models.DomainsCollection.DomainsCollection>();
       var completedQuestionnaire = DataManager.Instance.getDomainsCollectionFromCache<Models.Domain.CompletedWardQuestionnaireCollection>();
       var questionnaireClass = DataManager.Instance.getDomainsCollectionFromCache<Models.Domain.QuestionnaireCollection>();
-      if (dClass != null && dClass.Domains != null)
+      if (domainsCollection != null && domainsCollection.Domains != null)
       {
         // Works on a deep copy so that setting CompletionStatus leaves the cached domains
         // unchanged.
-        var Domains = DataManager.Instance.DeepCopy(dClass.Domains.OrderBy(x => x.sortOrder).ToList()) as List<Models.Domains.Domain>;
+        var Domains = DataManager.Instance.DeepCopy(domainsCollection.Domains.OrderBy(x => x.sortOrder).ToList()) as List<Models.Domains.Domain>;
         foreach (var SelectedDomain in Domains)
         {
           // An empty entryPeriod becomes -1; any other value must parse as an int or int.Parse
           // throws.
-          var WardId = string.IsNullOrEmpty(SelectedWard.entryPeriod) ? -1 : int.Parse(SelectedWard.entryPeriod);
-          var ce = DataManager.Instance.getAuditedRoomsForWardID(SelectedWard.pkWardId, "audit", WardId);
-          var AuditedQuestionCount = ce.Where(x => x.DomainId == SelectedDomain.pkDomainId).Count();
+          var slotId = string.IsNullOrEmpty(SelectedWard.entryPeriod) ? -1 : int.Parse(SelectedWard.entryPeriod);
+          var auditedRooms = DataManager.Instance.getAuditedRoomsForWardID(SelectedWard.pkWardId, "audit", slotId);
+          var AuditedQuestionCount = auditedRooms.Where(x => x.DomainId == SelectedDomain.pkDomainId).Count();
           var TotalQuestionCount = questionnaireClass?.Questionnaires?.Where(x => x.fkDomainId == SelectedDomain.pkDomainId).Count() ?? 0;
           // A domain with no questionnaires (or none cached) has a total of 0, so it is always
           // marked Completed, even with nothing audited.
