@@ -207,9 +207,8 @@ namespace eCAM.Core
             
         /// <summary>
         /// Applies the settings for CurrentBuild. Any field a branch does not assign keeps its
-        /// earlier value, so the result depends on what ran before. A build with no branch, such as
-        /// Daldetor_Beds-free entries like Cymedor's siblings Dornetro aside, changes only the flags
-        /// published at the end.
+        /// earlier value, so the result depends on what ran before. A build with no branch changes
+        /// only the flags published at the end.
         /// </summary>
         public static void setCurrentBuildConfigData()
         {
@@ -358,9 +357,8 @@ namespace eCAM.Core
                     DBConstants.eCAMAppFlags.SortRoomsByWebservice
                 };
 
-                // This literal is the same text as webServiceDirectoryIxrotro.
-                HierarchyURL = webServiceServer8 + "/IxrotroWebServices" + "/Framework/Hierarchy.asmx";
-                SynchURL = webServiceServer8 + "/IxrotroWebServices" + "/Framework/Synch.asmx";
+                HierarchyURL = webServiceServer8 + webServiceDirectoryIxrotro + "/Framework/Hierarchy.asmx";
+                SynchURL = webServiceServer8 + webServiceDirectoryIxrotro + "/Framework/Synch.asmx";
             }
                
             else if (CurrentBuild == eCAMBuild.DomesticDemo)

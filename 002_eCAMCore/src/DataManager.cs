@@ -2,7 +2,6 @@ using eCAM.Core.Helpers;
 using eCAM.Core.Models;
 using eCAM.Core.Models.Domain;
 using eCAM.Core.Models.Evidence;
-using eCAM.Core.Models;
 using eCAM.Core.Models.Registration;
 using Newtonsoft.Json;
 using System;
@@ -247,13 +246,13 @@ namespace eCAM.Core
                 if (UserHospitalList != null)
                 {
                     List<Profile> returnProfiles = new List<Profile>();
-                    foreach (UserHospital curTrust in UserHospitalList)
+                    foreach (UserHospital curUserHospital in UserHospitalList)
                     {
                         try
                         {
                             Profile curProfile = new Profile();
-                            curProfile.pkUserID = curTrust.pkUserID.ToString();
-                            curProfile.Hospital = JsonSerializerHelper.DeserializeObject<Hospital[]>(curTrust.HospitalsJSON);
+                            curProfile.pkUserID = curUserHospital.pkUserID.ToString();
+                            curProfile.Hospital = JsonSerializerHelper.DeserializeObject<Hospital[]>(curUserHospital.HospitalsJSON);
                             returnProfiles.Add(curProfile);
                         }
                         catch (Exception ex)
@@ -569,14 +568,14 @@ namespace eCAM.Core
         /// </summary>
         private object DeserializeByteArray(byte[] input, Type tClass, bool ShouldPrint = false, bool SkipLog = false)
         {
-            string compressFile = mGenericMethods.decompressByteArray(input);
+            string decompressedXml = mGenericMethods.decompressByteArray(input);
             XmlSerializer deserializer = new XmlSerializer(tClass);
-            TextReader textReader = new StringReader(compressFile);
-            object memoryStream = new object();
+            TextReader textReader = new StringReader(decompressedXml);
+            object deserializedObject = new object();
 
             try
             {
-                memoryStream = deserializer.Deserialize(textReader);
+                deserializedObject = deserializer.Deserialize(textReader);
             }
             catch (Exception ex)
             {
@@ -588,7 +587,7 @@ namespace eCAM.Core
                 return null;
             }
 
-            return memoryStream;
+            return deserializedObject;
         }
 
         /// <summary>
@@ -597,14 +596,14 @@ namespace eCAM.Core
         /// </summary>
         private object DeserializeByteArray<T>(byte[] input)
         {
-            string compressFile = mGenericMethods.decompressByteArray(input);
+            string decompressedXml = mGenericMethods.decompressByteArray(input);
             XmlSerializer deserializer = new XmlSerializer(typeof(T));
-            System.IO.TextReader textReader = new StringReader(compressFile);
-            object memoryStream = new object();
+            System.IO.TextReader textReader = new StringReader(decompressedXml);
+            object deserializedObject = new object();
 
             try
             {
-                memoryStream = deserializer.Deserialize(textReader);
+                deserializedObject = deserializer.Deserialize(textReader);
             }
             catch (Exception ex)
             {
@@ -613,7 +612,7 @@ namespace eCAM.Core
                 return null;
             }
 
-            return memoryStream;
+            return deserializedObject;
         }
 
         /// <summary>
@@ -658,8 +657,6 @@ namespace eCAM.Core
         {
             saveErrorLog("Inside saveResponceObjects (DataManager)");
 
-            int IsWardData = 0;
-
             mDBManager.deleteTableByType(exportType);
 
             bool isWard = false;
@@ -669,7 +666,6 @@ namespace eCAM.Core
             {
                 if (currItem == null || currItem.Length == 0)
                 {
-                    IsWardData++;
                     continue;
                 }
 
@@ -726,7 +722,6 @@ namespace eCAM.Core
                     mDBManager.saveDataByType(currItem, exportType);
                 }
 
-                IsWardData++;
             }
 
             saveErrorLog("Finished saveResponceObjects (DataManager)");
@@ -813,7 +808,7 @@ namespace eCAM.Core
         public void requestSOAPCreateRandomAreasForHospitalForTrust(string HospitalId)
         {
             ArrayOfBase64Binary arrBin = new ArrayOfBase64Binary();
-            arrBin.Add(mDataService.reateRandomAreasForHospitalForTrust(HospitalId));
+            arrBin.Add(mDataService.createRandomAreasForHospitalForTrust(HospitalId));
             saveResponceObjects(arrBin, DBConstants.SOAP_REQ.RandomAreasForTrust);
         }
 
@@ -887,7 +882,6 @@ namespace eCAM.Core
 
                         string pkWardId = GetIntValueFromXML("pkWardId", decom);
                         string fkWardTypeId = GetIntValueFromXML("fkWardTypeId", decom);
-                        string pkTrustId = GetIntValueFromXML("pkTrustID", decom);
 
                         RandomAreasForTrustData dataItem = new RandomAreasForTrustData();
                         dataItem.CompressedWardData = currItem;
@@ -938,7 +932,6 @@ namespace eCAM.Core
 
                         string pkWardId = GetIntValueFromXML("pkWardId", decom);
                         string fkWardTypeId = GetIntValueFromXML("fkWardTypeId", decom);
-                        string pkTrustId = GetIntValueFromXML("pkTrustID", decom);
 
                         LastRandomAreasForTrustData dataItem = new LastRandomAreasForTrustData();
                         dataItem.CompressedWardData = currItem;
@@ -986,9 +979,7 @@ namespace eCAM.Core
         /// </summary>
         public bool GetHierarchyHospitals()
         {
-            ArrayOfBase64Binary rawItems = new ArrayOfBase64Binary();
-
-            rawItems = mDataService.GetHierarchyHospitals();
+            ArrayOfBase64Binary rawItems = mDataService.GetHierarchyHospitals();
 
             foreach (byte[] currItem in rawItems)
             {
@@ -1001,10 +992,10 @@ namespace eCAM.Core
 
                 if (decom.Contains("<Hospitals>"))
                 {
-                    HospitalListCollection temp = DeserializeByteArray<HospitalListCollection>(currItem) as HospitalListCollection;
-                    if (temp != null)
+                    HospitalListCollection hospitalList = DeserializeByteArray<HospitalListCollection>(currItem) as HospitalListCollection;
+                    if (hospitalList != null)
                     {
-                        return mDBManager.SaveHospitalItems(temp.Hospitals);
+                        return mDBManager.SaveHospitalItems(hospitalList.Hospitals);
                     }
                 }
             }
@@ -1135,65 +1126,65 @@ namespace eCAM.Core
                 {
                     try
                     {
-                        UserCollection temp = DeserializeByteArray<UserCollection>(currItem) as UserCollection;
-                        if (temp != null)
+                        UserCollection users = DeserializeByteArray<UserCollection>(currItem) as UserCollection;
+                        if (users != null)
                         {
-                            for (int count = 0; count < temp.User.Length; count++)
+                            for (int count = 0; count < users.User.Length; count++)
                             {
-                                temp.User[count].MembershipJSON = JsonSerializerHelper.SerializeObject(temp.User[count].Membership);
+                                users.User[count].MembershipJSON = JsonSerializerHelper.SerializeObject(users.User[count].Membership);
                                 // The user key is the numeric pkUserID; a non-numeric id throws,
                                 // and the catch skips the whole item.
-                                temp.User[count].Id = Convert.ToInt64(temp.User[count].Membership.Profile.pkUserID);
+                                users.User[count].Id = Convert.ToInt64(users.User[count].Membership.Profile.pkUserID);
                                 // Usernames are stored lower-case, so a lookup by name must
                                 // lower-case its input to match.
-                                temp.User[count].UserName = temp.User[count].UserName.ToLower();
+                                users.User[count].UserName = users.User[count].UserName.ToLower();
                             }
 
-                            mDBManager.SaveItems<User, long>(temp.User, true);
+                            mDBManager.SaveItems<User, long>(users.User, true);
                             continue;
                         }
 
 
-                        UserTrustsCollection temp2 = DeserializeByteArray<UserTrustsCollection>(currItem) as UserTrustsCollection;
-                        if (temp2 != null)
+                        UserTrustsCollection userTrusts = DeserializeByteArray<UserTrustsCollection>(currItem) as UserTrustsCollection;
+                        if (userTrusts != null)
                         {
-                            List<UserTrust> users = new List<UserTrust>();
+                            List<UserTrust> trustRows = new List<UserTrust>();
 
-                            for (int count = 0; count < temp2.Profile.Length; count++)
+                            for (int count = 0; count < userTrusts.Profile.Length; count++)
                             {
-                                users.Add(new UserTrust(temp2.Profile[count]));
+                                trustRows.Add(new UserTrust(userTrusts.Profile[count]));
                             }
 
-                            mDBManager.SaveItems<UserTrust, long>(users, true);
+                            mDBManager.SaveItems<UserTrust, long>(trustRows, true);
                             continue;
                         }
 
 
-                        HospitalCollection temp3 = DeserializeByteArray<HospitalCollection>(currItem) as HospitalCollection;
-                        if (temp3 != null)
+                        HospitalCollection userHospitals = DeserializeByteArray<HospitalCollection>(currItem) as HospitalCollection;
+                        if (userHospitals != null)
                         {
-                            List<UserHospital> users = new List<UserHospital>();
+                            List<UserHospital> hospitalRows = new List<UserHospital>();
 
-                            for (int count = 0; count < temp3.Profile.Length; count++)
+                            for (int count = 0; count < userHospitals.Profile.Length; count++)
                             {
-                                users.Add(new UserHospital(temp3.Profile[count]));
+                                hospitalRows.Add(new UserHospital(userHospitals.Profile[count]));
                             }
 
-                            mDBManager.SaveItems<UserHospital, long>(users, true);
+                            mDBManager.SaveItems<UserHospital, long>(hospitalRows, true);
                             continue;
                         }
 
-                        UserWardCollection temp4 = DeserializeByteArray<UserWardCollection>(currItem) as UserWardCollection;
-                        if (temp4 != null)
+                        UserWardCollection userWards = DeserializeByteArray<UserWardCollection>(currItem) as UserWardCollection;
+                        if (userWards != null)
                         {
-                            List<UserWard> users = new List<UserWard>();
+                            List<UserWard> wardRows = new List<UserWard>();
 
-                            for (int count = 0; count < temp4.Profile.Length; count++)
+                            for (int count = 0; count < userWards.Profile.Length; count++)
                             {
-                                users.Add(new UserWard(temp4.Profile[count]));
+                                wardRows.Add(new UserWard(userWards.Profile[count]));
                             }
 
-                            mDBManager.SaveItems<UserWard, long>(users, true);
+                            mDBManager.SaveItems<UserWard, long>(wardRows, true);
                         }
                     }
                     catch (Exception ex)
@@ -1224,50 +1215,50 @@ namespace eCAM.Core
                 {
                     try
                     {
-                        EntrySlotCollection temp = DeserializeByteArray<EntrySlotCollection>(currItem) as EntrySlotCollection;
-                        if (temp != null)
+                        EntrySlotCollection entrySlots = DeserializeByteArray<EntrySlotCollection>(currItem) as EntrySlotCollection;
+                        if (entrySlots != null)
                         {
-                            for (int count = 0; count < temp.EntrySlot.Length; count++)
+                            for (int count = 0; count < entrySlots.EntrySlot.Length; count++)
                             {
-                                temp.EntrySlot[count].Id = Convert.ToInt64(temp.EntrySlot[count].pkSlotId);
+                                entrySlots.EntrySlot[count].Id = Convert.ToInt64(entrySlots.EntrySlot[count].pkSlotId);
                             }
-                            mDBManager.SaveItems<EntrySlot, long>(temp.EntrySlot, true);
+                            mDBManager.SaveItems<EntrySlot, long>(entrySlots.EntrySlot, true);
                             continue;
                         }
 
-                        WardTypeCollections temp2 = DeserializeByteArray<WardTypeCollections>(currItem) as WardTypeCollections;
-                        if (temp2 != null)
+                        WardTypeCollections wardTypes = DeserializeByteArray<WardTypeCollections>(currItem) as WardTypeCollections;
+                        if (wardTypes != null)
                         {
-                            for (int count = 0; count < temp2.WardType.Length; count++)
+                            for (int count = 0; count < wardTypes.WardType.Length; count++)
                             {
-                                temp2.WardType[count].Id = Convert.ToInt64(temp2.WardType[count].pkWardTypeId);
+                                wardTypes.WardType[count].Id = Convert.ToInt64(wardTypes.WardType[count].pkWardTypeId);
                             }
-                            mDBManager.SaveItems<WardType, long>(temp2.WardType, true);
+                            mDBManager.SaveItems<WardType, long>(wardTypes.WardType, true);
                             continue;
                         }
 
-                        ThresholdsCollection temp3 = DeserializeByteArray<ThresholdsCollection>(currItem) as ThresholdsCollection;
-                        if (temp3 != null)
+                        ThresholdsCollection thresholds = DeserializeByteArray<ThresholdsCollection>(currItem) as ThresholdsCollection;
+                        if (thresholds != null)
                         {
-                            for (int count = 0; count < temp3.Threshold.Length; count++)
+                            for (int count = 0; count < thresholds.Threshold.Length; count++)
                             {
                                 // Thresholds are keyed by a string id built by SetId rather than
                                 // by a number.
-                                temp3.Threshold[count].SetId();
+                                thresholds.Threshold[count].SetId();
                             }
-                            mDBManager.SaveItems<Threshold, string>(temp3.Threshold, true);
+                            mDBManager.SaveItems<Threshold, string>(thresholds.Threshold, true);
                             continue;
                         }
 
-                        eCAM.Core.Models.QuestionsCollection2 temp4 = DeserializeByteArray<eCAM.Core.Models.QuestionsCollection2>(currItem) as QuestionsCollection2;
-                        if (temp4 != null)
+                        eCAM.Core.Models.QuestionsCollection2 questions = DeserializeByteArray<eCAM.Core.Models.QuestionsCollection2>(currItem) as QuestionsCollection2;
+                        if (questions != null)
                         {
-                            for (int count = 0; count < temp4.Questions.Length; count++)
+                            for (int count = 0; count < questions.Questions.Length; count++)
                             {
-                                temp4.Questions[count].Id = Convert.ToInt64(temp4.Questions[count].pkQuestionId);
-                                temp4.Questions[count].ActionJSON = JsonSerializerHelper.SerializeObject(temp4.Questions[count].Action);
+                                questions.Questions[count].Id = Convert.ToInt64(questions.Questions[count].pkQuestionId);
+                                questions.Questions[count].ActionJSON = JsonSerializerHelper.SerializeObject(questions.Questions[count].Action);
                             }
-                            mDBManager.SaveItems<Question, long>(temp4.Questions, true);
+                            mDBManager.SaveItems<Question, long>(questions.Questions, true);
                             continue;
                         }
                     }
@@ -1297,17 +1288,17 @@ namespace eCAM.Core
                 {
                     try
                     {
-                        TrustsCollection temp = DeserializeByteArray<TrustsCollection>(currItem) as TrustsCollection;
-                        if (temp != null)
+                        TrustsCollection trusts = DeserializeByteArray<TrustsCollection>(currItem) as TrustsCollection;
+                        if (trusts != null)
                         {
-                            for (int count = 0; count < temp.Trusts.Length; count++)
+                            for (int count = 0; count < trusts.Trusts.Length; count++)
                             {
-                                temp.Trusts[count].Id = Convert.ToInt64(temp.Trusts[count].pkTrustID);
+                                trusts.Trusts[count].Id = Convert.ToInt64(trusts.Trusts[count].pkTrustID);
 
-                                temp.Trusts[count].ZoneJSON = JsonSerializerHelper.SerializeObject(temp.Trusts[count].Zone);
+                                trusts.Trusts[count].ZoneJSON = JsonSerializerHelper.SerializeObject(trusts.Trusts[count].Zone);
                             }
 
-                            mDBManager.SaveItems<Trust, long>(temp.Trusts, true);
+                            mDBManager.SaveItems<Trust, long>(trusts.Trusts, true);
                         }
                     }
                     catch (Exception ex)
@@ -1403,7 +1394,6 @@ namespace eCAM.Core
         public QuestionsCollection getDomainsQuestions()
         {
             List<RawData> rawDataList = mDBManager.getDataByType(DBConstants.SOAP_REQ.Domains);
-            List<object> dataItems = new List<object>();
 
             foreach (RawData curRaw in rawDataList)
             {
@@ -1422,7 +1412,6 @@ namespace eCAM.Core
         public eCAM.Core.Models.DefaultActionsCollections getDomainsQuestionsDefaultActions()
         {
             List<RawData> rawDataList = mDBManager.getDataByType(DBConstants.SOAP_REQ.Domains);
-            List<object> dataItems = new List<object>();
 
             foreach (RawData curRaw in rawDataList)
             {
@@ -1477,7 +1466,6 @@ namespace eCAM.Core
                 }
             }
 
-            exportList = new List<object>();
             exportList = dataItems;
         }
 
@@ -1487,11 +1475,9 @@ namespace eCAM.Core
             List<RawData> rawDataList = mDBManager.getDataByType(DBConstants.SOAP_REQ.WardsData);
             List<object> dataItems = new List<object>();
 
-            int count = 0;
             foreach (RawData rawdata in rawDataList)
             {
                 dataItems.Add(DeserializeByteArray(rawdata.Data, typeof(Ward)));
-                count++;
             }
 
             mCache.mWards = dataItems;
@@ -1508,7 +1494,7 @@ namespace eCAM.Core
             }
             List<RawData> rawDataList = mDBManager.getWardByID(index);
 
-            Ward Result = new Ward();
+            Ward Result;
 
             if (rawDataList != null && rawDataList.Any())
             {
@@ -1528,8 +1514,8 @@ namespace eCAM.Core
         /// </summary>
         public Ward getWardByID_EX(string index)
         {
-            long IntIndex = Convert.ToInt64(index);
-            WardData wardData = mDBManager.GetItem<WardData, long>(IntIndex);
+            long wardId = Convert.ToInt64(index);
+            WardData wardData = mDBManager.GetItem<WardData, long>(wardId);
             if (wardData == null)
             {
                 return null;
@@ -1649,10 +1635,10 @@ namespace eCAM.Core
         {
             saveErrorLog("Inside SaveCurrentWardReport (DataManager)");
 
-            string test = string.Empty;
+            string reportJson = string.Empty;
             try
             {
-                test = Newtonsoft.Json.JsonConvert.SerializeObject(curReport);
+                reportJson = Newtonsoft.Json.JsonConvert.SerializeObject(curReport);
             }
             catch (Exception ex)
             {
@@ -1661,12 +1647,12 @@ namespace eCAM.Core
                 return false;
             }
 
-            if (string.IsNullOrEmpty(test))
+            if (string.IsNullOrEmpty(reportJson))
             {
                 return false;
             }
 
-            bool TheSaveResult = mDBManager.saveWardReport(curWardID, AuditType, SlotId, test, 0);
+            bool TheSaveResult = mDBManager.saveWardReport(curWardID, AuditType, SlotId, reportJson, 0);
 
             saveErrorLog("Finished SaveCurrentWardReport (DataManager)");
 
@@ -1763,14 +1749,14 @@ namespace eCAM.Core
         {
             List<SyncData> WardAudits = mDBManager.getAllAuditedWardID();
 
-            List<List<AreaAudited>> pReports = new List<List<AreaAudited>>();
+            List<List<AreaAudited>> auditedAreaLists = new List<List<AreaAudited>>();
             List<WardReport> reports = new List<WardReport>();
 
             // Reports and area lists are built per audited ward; the search below matches a report's
             // ward, audit type and slot across every list.
             foreach (SyncData curAuditedWard in WardAudits)
             {
-                pReports.Add(mDBManager.getAuditedAreaForWardID(curAuditedWard.WardID, curAuditedWard.AuditType, curAuditedWard.SlotId));
+                auditedAreaLists.Add(mDBManager.getAuditedAreaForWardID(curAuditedWard.WardID, curAuditedWard.AuditType, curAuditedWard.SlotId));
                 reports.Add(mDBManager.getWardReportByIDandDate(curAuditedWard.WardID, curAuditedWard.AuditType, curAuditedWard.SlotId));
             }
 
@@ -1780,27 +1766,27 @@ namespace eCAM.Core
                 {
                     try
                     {
-                        bool flg = false;
+                        bool cleanedUp = false;
 
-                        foreach (List<AreaAudited> curAArea in pReports)
+                        foreach (List<AreaAudited> curAreaList in auditedAreaLists)
                         {
-                            if (flg)
+                            if (cleanedUp)
                             {
                                 break;
                             }
 
-                            foreach (AreaAudited curArea in curAArea)
+                            foreach (AreaAudited curArea in curAreaList)
                             {
                                 if (curReport.kWardId == curArea.WardID && curReport.auditType == curArea.AuditType && curReport.SlotId == curArea.SlotId)
                                 {
                                     try
                                     {
-                                        WardAreaAsnwered WardAreaAsnwered = new WardAreaAsnwered(curArea);
+                                        WardAreaAsnwered wardAreaAnswered = new WardAreaAsnwered(curArea);
 
-                                        if (WardAreaAsnwered.HasErrors)
+                                        if (wardAreaAnswered.HasErrors)
                                         {
                                             CleanUp(curReport.kWardId, curReport.auditType, curArea.SlotId, new List<string>(), curReport.IsImagesInDataBase);
-                                            flg = true;
+                                            cleanedUp = true;
                                             break;
                                         }
                                     }
@@ -1989,10 +1975,10 @@ namespace eCAM.Core
                 }
                 else
                 {
-                    IEnumerable<RandomAreasForTrustData> lastRandomAreasForTrustData = mDBManager.GetItemsWithIndexedProperty<RandomAreasForTrustData, string>(new[] { "pkWardId" }, new object[] { Convert.ToInt64(pkWardId) });
-                    if (lastRandomAreasForTrustData.Any())
+                    IEnumerable<RandomAreasForTrustData> randomAreasForTrustData = mDBManager.GetItemsWithIndexedProperty<RandomAreasForTrustData, string>(new[] { "pkWardId" }, new object[] { Convert.ToInt64(pkWardId) });
+                    if (randomAreasForTrustData.Any())
                     {
-                        RandomAreasForTrustData randomAreasData = lastRandomAreasForTrustData.First();
+                        RandomAreasForTrustData randomAreasData = randomAreasForTrustData.First();
                         decom = mGenericMethods.decompressByteArray(randomAreasData.CompressedWardData);
                     }
                 }
@@ -2097,8 +2083,7 @@ namespace eCAM.Core
         {
             DateTime now = DateTime.Now;
             string sortableDateTime = string.Format("{0:d/M/yyyy HH:mm:ss}", now);
-            string thvers = DBConstants.AppVersion;
-            mDBManager.saveErrorLog(sortableDateTime + " (App Version: " + thvers + " )", Error);
+            mDBManager.saveErrorLog(sortableDateTime + " (App Version: " + DBConstants.AppVersion + " )", Error);
         }
 
         public List<DBMetaData> getErrorLogs()
@@ -2151,12 +2136,12 @@ namespace eCAM.Core
         private async Task<bool> GetResponceAsync(int timeout = 5000)
         {
             // True only when the polling task finishes before the timeout.
-            Task<bool> Al = AwaitRegisterUserResponceAsync(timeout);
+            Task<bool> pollTask = AwaitRegisterUserResponceAsync(timeout);
 
-            if (await Task.WhenAny(Al, Task.Delay(timeout)) == Al)
+            if (await Task.WhenAny(pollTask, Task.Delay(timeout)) == pollTask)
             {
-                await Al;
-                return Al.Result;
+                await pollTask;
+                return pollTask.Result;
             }
 
             return false;

@@ -22,7 +22,7 @@ namespace eCAM.Core
         /// </summary>
         string decompressByteArray(byte[] input);
         byte[] compressToByteArray(byte[] uncompressedFileData);
-        Stream decompressStream(Stream uncompressedDestinationStream);
+        Stream decompressStream(Stream compressedSourceStream);
 
         void ReportInsights(Exception e);
         void testWriteXML(String input);

@@ -23,7 +23,7 @@ namespace eCAM.Core
             // The Lazy wrapper makes every later Resolve of this type return the same single
             // instance.
             services[typeof(T)] =
-                new Lazy<object>(() => (object)function());
+                new Lazy<object>(() => function());
         }
 
         public static T Resolve<T>()

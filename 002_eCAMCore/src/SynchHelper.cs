@@ -63,7 +63,6 @@ namespace eCAM.Core
             // ignoreErrors is always false here, so one room with errors is enough to drop its
             // ward.
             bool ignoreErrors = false;
-            ignoreErrors = false;
 
             isSychronising = true;
 
@@ -88,13 +87,13 @@ namespace eCAM.Core
                         // lists for that ward.
                         if (curWardAudit == null)
                             break;
-                        foreach (AreaAudited CompleteNRoom in curWardRooms)
+                        foreach (AreaAudited auditedRoom in curWardRooms)
                         {
-                            if (inputWard.kWardId == CompleteNRoom.WardID && inputWard.SlotId == CompleteNRoom.SlotId && inputWard.auditType == CompleteNRoom.AuditType)
+                            if (inputWard.kWardId == auditedRoom.WardID && inputWard.SlotId == auditedRoom.SlotId && inputWard.auditType == auditedRoom.AuditType)
                             {
                                 try
                                 {
-                                    WardAreaAsnwered curRoom = new WardAreaAsnwered(CompleteNRoom);
+                                    WardAreaAsnwered curRoom = new WardAreaAsnwered(auditedRoom);
                                     if (curRoom.HasErrors && !ignoreErrors)
                                     {
                                         curWardAudit = null;
@@ -235,14 +234,14 @@ namespace eCAM.Core
 
                 try {
 
-                    string candidateUser2 = "N/A";
+                    string userName = "N/A";
                     if (DataManager.Instance.mCache != null && DataManager.Instance.mCache.mUser != null && DataManager.Instance.mCache.mUser.UserName != null)
                     {
-                        candidateUser2 = DataManager.Instance.mCache.mUser.UserName;
+                        userName = DataManager.Instance.mCache.mUser.UserName;
                     }
 
                     DataManager.Instance.saveErrorLog(string.Format(Status));
-                    DataManager.Instance.saveErrorLog(string.Format("Uploading Questionnaire for WardId: {0} and Questionnaire Id: {1} and Username: {2}", curQuestionnaire.fkWardId, curQuestionnaire.pkQuestionnaireId, candidateUser2));
+                    DataManager.Instance.saveErrorLog(string.Format("Uploading Questionnaire for WardId: {0} and Questionnaire Id: {1} and Username: {2}", curQuestionnaire.fkWardId, curQuestionnaire.pkQuestionnaireId, userName));
 
                 }
                 catch (Exception ie)
@@ -340,7 +339,6 @@ namespace eCAM.Core
                 {
                     // The answered questionnaire is removed locally, as uploaded audits are, so it is not sent again.
                     DataManager.Instance.saveErrorLog(string.Format("Cleaning Data for WardId {0} and QuestionnaireId {1}", curQuestionnaire.fkWardId, curQuestionnaire.pkQuestionnaireId));
-                    List<string> images = new List<string>();
                     DataManager.Instance.DeleteQuestionnaire(curQuestionnaire.fkWardId, curQuestionnaire.pkQuestionnaireId.ToString(), curQuestionnaire.WardArea.AuditType, curQuestionnaire.fkEntryPeriodId, curQuestionnaire.fkDomainId);
 
                 }

@@ -114,10 +114,10 @@ namespace eCAM.Android.Platform
         /// <summary>
         /// Takes the compressed stream and returns the decompressed data, positioned at its start.
         /// </summary>
-        public Stream decompressStream(Stream uncompressedDestinationStream)
+        public Stream decompressStream(Stream compressedSourceStream)
         {
             MemoryStream output = new MemoryStream();
-            using (GZipStream zip = new GZipStream(uncompressedDestinationStream, CompressionMode.Decompress, true))
+            using (GZipStream zip = new GZipStream(compressedSourceStream, CompressionMode.Decompress, true))
             {
                 zip.CopyTo(output);
             }

@@ -12,9 +12,9 @@ namespace eCAM.Core.Helpers
     public static int RotationNeeded90Degree(System.IO.Stream TheStream)
     {
       var reader = ExifReader.ReadJpeg(TheStream);
-      var bb = reader.Orientation;
+      var orientation = reader.Orientation;
       var Rotation = 0;
-      switch (bb)
+      switch (orientation)
       {
         case ExifOrientation.BottomRight:
           Rotation = 180;

@@ -5,10 +5,8 @@ using System.Globalization;
 using eCAM.Core.Abstract;
 
 using System.Linq;
-using eCAM.Core;
 using System.Threading;
 using Newtonsoft.Json;
-using eCAM.Core.Abstract;
 
 namespace eCAM.Core.Helpers.Base
 {
@@ -72,8 +70,7 @@ namespace eCAM.Core.Helpers.Base
 		public long GetItemsCount<T, TKey>() where T : IDataEntity<TKey>, new()
 		{
 			// COUNT(*) is read as Int32 and widened to long on return.
-			int queryResult = ExecuteScalar<Int32>(string.Format("SELECT COUNT(*) FROM {0}", typeof(T).Name));
-			return queryResult;
+			return ExecuteScalar<Int32>(string.Format("SELECT COUNT(*) FROM {0}", typeof(T).Name));
 		}
 
         /// <summary>
@@ -123,8 +120,8 @@ namespace eCAM.Core.Helpers.Base
 
         private T GetItemStringKey<T, TKey>(TKey id) where T : IDataEntity<TKey>, new()
         {
-            string option = (string)(object)id;
-            return DeferredQuery<T>(string.Format("SELECT * FROM {0} WHERE Id = ?", typeof(T).Name), option.ToString()).SingleOrDefault();
+            string stringId = (string)(object)id;
+            return DeferredQuery<T>(string.Format("SELECT * FROM {0} WHERE Id = ?", typeof(T).Name), stringId).SingleOrDefault();
         }
 
 
@@ -524,7 +521,6 @@ namespace eCAM.Core.Helpers.Base
 			List<object> args = new List<object>();
 			if (Keys.Length == 0) return new List<T>();
 
-			int i = 0;
 			for (int j = 0; j < Keys.Length; j++) {
 				string str = Convert.ToString(Keys [j], CultureInfo.InvariantCulture);
 				if (j == 0) {
@@ -533,7 +529,6 @@ namespace eCAM.Core.Helpers.Base
 					CmmdString += " OR " + ColumnName + " = ?";
 				}
 				args.Add(str ?? String.Empty);
-				i++;
 
 			}
 

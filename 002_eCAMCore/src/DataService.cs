@@ -175,7 +175,7 @@ namespace eCAM.Core
         /// <summary>
         /// Create random Areas for Trust for HospitalId
         /// </summary>
-        public byte[] reateRandomAreasForHospitalForTrust(string HospitalId)
+        public byte[] createRandomAreasForHospitalForTrust(string HospitalId)
         {
             if (DBConstants.AppFlags.Contains(DBConstants.eCAMAppFlags.UseAppId))
             {
