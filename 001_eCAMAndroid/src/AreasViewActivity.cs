@@ -37,7 +37,7 @@ namespace eCAM.Android
 
         #region Table Data
 
-        ListViewAdapter tSource;
+        ListViewAdapter listAdapter;
 
         #endregion
         #region Service data
@@ -71,20 +71,20 @@ namespace eCAM.Android
             {
             if ( ViewModel.mWardArea != null && ViewModel.mWardArea.Count > 0 )
                 {
-                string ViewModelData = JsonSerializerHelper.SerializeObject(ViewModel.mWardArea);
-                byte[] ViewMode_Compressed = ViewModel.CompressByteArray(ViewModelData);
-                if ( !string.IsNullOrEmpty(ViewModelData) && ViewMode_Compressed != new byte[0] )
-                    outState.PutByteArray("mWardArea" , ViewMode_Compressed);
+                string wardAreaJson = JsonSerializerHelper.SerializeObject(ViewModel.mWardArea);
+                byte[] wardAreaCompressed = ViewModel.CompressByteArray(wardAreaJson);
+                if ( !string.IsNullOrEmpty(wardAreaJson) && wardAreaCompressed != new byte[0] )
+                    outState.PutByteArray("mWardArea" , wardAreaCompressed);
                 }
 
             if ( ViewModel.tableData != null &&
                  ViewModel.tableData.lstTitle != null &&
                  ViewModel.tableData.lstTitle.Count > 0 )
                 {
-                string _tableData = JsonSerializerHelper.SerializeObject(ViewModel.tableData);
-                byte[] _Compressed = ViewModel.CompressByteArray(_tableData);
-                if ( !string.IsNullOrEmpty(_tableData) && _Compressed != new byte[0] )
-                    outState.PutByteArray("tableData" , _Compressed);
+                string tableDataJson = JsonSerializerHelper.SerializeObject(ViewModel.tableData);
+                byte[] tableDataCompressed = ViewModel.CompressByteArray(tableDataJson);
+                if ( !string.IsNullOrEmpty(tableDataJson) && tableDataCompressed != new byte[0] )
+                    outState.PutByteArray("tableData" , tableDataCompressed);
                 }
 
 
@@ -121,17 +121,14 @@ namespace eCAM.Android
             string AuditType = Intent.GetStringExtra("AuditType");
             // dueDate arrives as ticks. If the extra is missing, it defaults to 0 and becomes
             // DateTime.MinValue.
-            DateTime dDate = new DateTime(dueDate);
-            ViewModel.dueDate = dDate;
+            ViewModel.dueDate = new DateTime(dueDate);
             if ( !string.IsNullOrEmpty(AuditType) )
                 ViewModel.AuditType = AuditType;
 
 
-            byte[] current_Ward = Intent.GetByteArrayExtra("currentWard");
-
             // SetupData must succeed before anything else runs. Without a usable ward, the screen
             // sends the user back to root and stops.
-            if ( !ViewModel.SetupData(current_Ward) )
+            if ( !ViewModel.SetupData(Intent.GetByteArrayExtra("currentWard")) )
                 {
                 PopToRoot("Ops something went wrong, please contact support.");
                 return;
@@ -157,7 +154,6 @@ namespace eCAM.Android
                 string savedAuditType = null;
                 string currentWard = null;
                 string savedDueDate = null;
-                string WardTypeID = null;
                 int SlotId = 0;
 
                 // The compressed area and table data are only read when no room load is running,
@@ -180,7 +176,6 @@ namespace eCAM.Android
                 savedAuditType = savedInstanceState.GetString("AuditType");
                 currentWard = savedInstanceState.GetString("currentWard");
                 savedDueDate = savedInstanceState.GetString("dueDate");
-                WardTypeID = savedInstanceState.GetString("WardTypeID");
                 // GetInt returns 0 when no SlotId was saved. ReloadSavedInstanceData_Async ignores
                 // values of 0 or less.
                 SlotId = savedInstanceState.GetInt("SlotId");
@@ -193,9 +188,9 @@ namespace eCAM.Android
                                               savedDueDate ,
                                               SlotId);
                 }
-            // tSource is an instance field, so on a new activity instance it is always null here.
+            // listAdapter is an instance field, so on a new activity instance it is always null here.
             // LoadRooms therefore runs on both first creation and recreation.
-            if ( tSource == null )
+            if ( listAdapter == null )
                 {
                 LoadRooms();
                 }
@@ -263,7 +258,7 @@ namespace eCAM.Android
             }
 
         /// <summary>
-        /// This attaches tSource to the RecyclerView at most once and hides the HUD afterwards. It
+        /// This attaches listAdapter to the RecyclerView at most once and hides the HUD afterwards. It
         /// returns early while either background task is running, and the callers poll until both
         /// are done.
         /// </summary>
@@ -277,10 +272,10 @@ namespace eCAM.Android
                             {
                                 // The adapter is only set when none is attached yet, so repeated
                                 // calls do not rebind the list or reset its scroll position.
-                                if ( _recyclerView.GetAdapter() == null && tSource != null )
+                                if ( _recyclerView.GetAdapter() == null && listAdapter != null )
                                     {
-                                    _recyclerView.SetAdapter(tSource);
-                                    tSource.NotifyDataSetChanged();
+                                    _recyclerView.SetAdapter(listAdapter);
+                                    listAdapter.NotifyDataSetChanged();
                                     }
                             });
             Task.Run(() =>
@@ -312,7 +307,7 @@ namespace eCAM.Android
                 OnBackPressed();
                 return;
                 }
-            if ( tSource == null )
+            if ( listAdapter == null )
                 {
                 if ( !ViewModel.isBusy && !IsLoadingRoomTSKRunning )
                     {
@@ -321,9 +316,9 @@ namespace eCAM.Android
                 return;
                 }
 
-            AreaAudited _newRoomAudited = DataManager.Instance.mCache.newRoomAudited;
+            AreaAudited newRoomAudited = DataManager.Instance.mCache.newRoomAudited;
 
-            if ( _newRoomAudited != null )
+            if ( newRoomAudited != null )
                 {
                 ShowHUD($"Loading {LocalisationStrings[Localisation.localisation_Area_key]}s");
 
@@ -337,7 +332,7 @@ namespace eCAM.Android
                     {
                     // SingleOrDefault throws when two rows share the same ID. In that case the
                     // error is logged and the whole list is reloaded instead of patching one row.
-                    room = tSource.Items.SingleOrDefault(x => x.Id == _newRoomAudited.WardAreaID);
+                    room = listAdapter.Items.SingleOrDefault(x => x.Id == newRoomAudited.WardAreaID);
 
                     }
                 catch ( Exception ex )
@@ -349,15 +344,15 @@ namespace eCAM.Android
                     }
                 // The row is changed in place and only this index is refreshed, so the list keeps
                 // its scroll position.
-                int removedIx = tSource.Items.IndexOf(room);
+                int roomIndex = listAdapter.Items.IndexOf(room);
                 // Skipped takes precedence over incomplete, and incomplete takes precedence over
                 // completed. Status is stored as the enum's number in string form, for example "2"
                 // for Skipped.
-                if ( _newRoomAudited.bSkiped )
+                if ( newRoomAudited.bSkiped )
                     {
                     room.Status = ((int)Status.Skipped).ToString();
                     }
-                else if ( _newRoomAudited.IsIncomplete )
+                else if ( newRoomAudited.IsIncomplete )
                     {
                     room.Status = ((int)Status.Incomplete).ToString();
                     }
@@ -369,7 +364,7 @@ namespace eCAM.Android
                 ViewModel.tableData.lstStatus[ViewModel.tableData.lstWardAreasId.IndexOf(room.Id)] = int.Parse(room.Status);
                 RunOnUiThread(() =>
                                 {
-                                    tSource.NotifyItemChanged(removedIx);
+                                    listAdapter.NotifyItemChanged(roomIndex);
                                     ViewModel.isBusy = false;
                                     HideHUD();
                                 });
@@ -411,7 +406,7 @@ namespace eCAM.Android
         /// </summary>
         public override void OnBackPressed ()
             {
-            tSource = null;
+            listAdapter = null;
 
             RestoringDataTSK = null;
             LoadingRoomTSK = null;
@@ -434,13 +429,12 @@ namespace eCAM.Android
                 // rows take the title and status at index 0.
                 int ix = data.lstWardAreasId.IndexOf(item);
 
-                ListItem li = new ListItem()
+                retList.Add(new ListItem()
                                 {
                                 Name = data.lstTitle.ElementAt(ix) ,
                                 Status = data.lstStatus.ElementAt(ix).ToString() ,
                                 Id = data.lstWardAreasId.ElementAt(ix)
-                                };
-                retList.Add(li);
+                                });
                 }
             return retList;
 
@@ -458,36 +452,36 @@ namespace eCAM.Android
                                             // After a recreation the saved lists are restored first, so
                                             // that the load below is not mixed with them.
                                             RestoringDataTSK?.Wait();
-                                            var _tableData = ViewModel.getAreas();
+                                            var areasData = ViewModel.getAreas();
                                             RunOnUiThread(() =>
                                                             {
 
                                                                 // A null result means there is no area data at all.
                                                                 // The dialog that appears closes the screen when its
                                                                 // button is pressed.
-                                                                if ( _tableData == null )
+                                                                if ( areasData == null )
                                                                     {
                                                                     showErrorNoWards();
                                                                     HideHUD();
                                                                     ViewModel.isBusy = false;
                                                                     return;
                                                                     }
-                                                                if ( tSource != null )
+                                                                if ( listAdapter != null )
                                                                     {
                                                                     // The handler is detached from the previous adapter
                                                                     // so that a reload does not leave two subscriptions
                                                                     // behind.
-                                                                    tSource.ItemClick -= OnItemRowClick;
+                                                                    listAdapter.ItemClick -= OnItemRowClick;
                                                                     }
-                                                                tSource = new ListViewAdapter(AreasTableData_To_ListItem(_tableData) , true);
+                                                                listAdapter = new ListViewAdapter(AreasTableData_To_ListItem(areasData) , true);
                                                                 // A fresh load already shows every room's current
                                                                 // status, so any pending single-room update is
                                                                 // dropped.
                                                                 DataManager.Instance.mCache.newRoomAudited = null;
-                                                                tSource.ItemClick += OnItemRowClick;
+                                                                listAdapter.ItemClick += OnItemRowClick;
                                                                 ViewModel.isBusy = false;
                                                                 // This reads ViewModel.tableData rather than
-                                                                // _tableData, so the check assumes getAreas has
+                                                                // areasData, so the check assumes getAreas has
                                                                 // filled tableData.
                                                                 if ( ViewModel.tableData.lstTitle.Count <= 0 )
                                                                     {
@@ -522,29 +516,29 @@ namespace eCAM.Android
                 return;
                 }
 
-            // Status 3 is Incomplete in the Status enum, meaning a partially audited room. When
-            // save-for-later is off, the count is always 0 and no warning is shown.
-            int rm_haveAuditedButNotSubmited = AppConfigurations.EnableSaveAuditForLater
-                ? ViewModel.tableData.lstStatus.Where(x => x == 3).Count()
+            // An Incomplete room is a partially audited one. When save-for-later is off, the count
+            // is always 0 and no warning is shown.
+            int incompleteRoomCount = AppConfigurations.EnableSaveAuditForLater
+                ? ViewModel.tableData.lstStatus.Where(x => x == (int)Status.Incomplete).Count()
                 : 0;
-            if ( rm_haveAuditedButNotSubmited > 0 )
+            if ( incompleteRoomCount > 0 )
                 {
                 // The wording follows the count. With 1 room the message reads "There is 1 room
                 // that was…", and with 2 rooms it reads "There are 2 rooms that were…".
-                string rm = rm_haveAuditedButNotSubmited > 1
+                string roomWord = incompleteRoomCount > 1
                     ? "rooms"
                     : "room";
-                string s1 = rm_haveAuditedButNotSubmited > 1
+                string isAre = incompleteRoomCount > 1
                     ? "are"
                     : "is";
-                string s2 = rm_haveAuditedButNotSubmited > 1
+                string wasWere = incompleteRoomCount > 1
                     ? "were"
                     : "was";
 
                 string messageSignOff =
                     $@"Are you sure you want to sign off the audit now?
 
-There {s1} {rm_haveAuditedButNotSubmited} {rm} that {s2} partially audited and will not be included in this audit.";
+There {isAre} {incompleteRoomCount} {roomWord} that {wasWere} partially audited and will not be included in this audit.";
                 Action act = () => PrepareForSignOff();
                 ShowAlertYesNoWithCompletionAction(messageSignOff , act , false);
                 return;
@@ -658,7 +652,7 @@ There {s1} {rm_haveAuditedButNotSubmited} {rm} that {s2} partially audited and w
             return true;
             }
         /// <summary>
-        /// When the WF208 flag is set and ShouldSignOff is false, the user is first asked to choose
+        /// When the AllowSignOffReportPreview flag is set and ShouldSignOff is false, the user is first asked to choose
         /// a full sign-off or a preview. Passing true skips that choice and goes straight to
         /// SignOffActivity.
         /// </summary>
@@ -713,11 +707,11 @@ There {s1} {rm_haveAuditedButNotSubmited} {rm} that {s2} partially audited and w
 
         private void OnItemRowClick (object sender , int e)
             {
-            ListItem item = tSource.Items.ElementAt(e);
+            ListItem item = listAdapter.Items.ElementAt(e);
             // Status must be a numeric string. Values outside the enum fall through to the default
             // case and do nothing.
-            Status rt = (Status)int.Parse(item.Status);
-            switch ( rt )
+            Status status = (Status)int.Parse(item.Status);
+            switch ( status )
                 {
                 case Status.Completed:
                     showReport(item , e);
@@ -783,35 +777,35 @@ If the issue still exist , contact your IT administrator for help"));
         private void SelectSignOffMode (byte[] WardAreas_Compressed , byte[] curWard_Compressed , Ward curWard)
             {
             var view = LayoutInflater.Inflate(Resource.Layout.AlertFragment_2List , null);
-            var LocView = view.FindViewById<ItemSelectionView>(Resource.Id.aletFragment2List_View1);
+            var selectionView = view.FindViewById<ItemSelectionView>(Resource.Id.aletFragment2List_View1);
 
             // If the layout lacks the selection view, no dialog is shown and sign-off does not
             // continue.
-            if ( LocView == null )
+            if ( selectionView == null )
                 {
                 return;
                 }
 
-            var DataToShow = new List<CheckBox_ListItem>();
-            DataToShow.Add(new CheckBox_ListItem() { Title = "Complete" , pkItemId = 0 });
-            DataToShow.Add(new CheckBox_ListItem() { Title = "Preview" , pkItemId = 1 });
+            var signOffModes = new List<CheckBox_ListItem>();
+            signOffModes.Add(new CheckBox_ListItem() { Title = "Complete" , pkItemId = 0 });
+            signOffModes.Add(new CheckBox_ListItem() { Title = "Preview" , pkItemId = 1 });
 
 
-            LocView.SetAdapterItems(DataToShow);
-            LocView.SetTitle("Select Sign Off type");
+            selectionView.SetAdapterItems(signOffModes);
+            selectionView.SetTitle("Select Sign Off type");
 
             var alertDialogBuilder = new global::Android.Support.V7.App.AlertDialog.Builder(this);
             alertDialogBuilder.SetCancelable(false);
             alertDialogBuilder.SetView(view);
             Dialog = alertDialogBuilder.Create();
-            LocView.ButtonCancel.Click += (sender , e) =>
+            selectionView.ButtonCancel.Click += (sender , e) =>
             {
                 Dialog.Dismiss();
             };
 
-            LocView.ButtonChoose.Click += (sender , e) =>
+            selectionView.ButtonChoose.Click += (sender , e) =>
             {
-                var item = LocView.GetSelectedItem();
+                var item = selectionView.GetSelectedItem();
                 // GetSelectedItem is expected to return an item here. IDs other than 0 or 1 only
                 // close the dialog.
                 switch ( Convert.ToInt32(item.pkItemId) )
@@ -855,11 +849,11 @@ If the issue still exist , contact your IT administrator for help"));
 
             ThreadPool.QueueUserWorkItem(o =>
                                             {
-                                                var CurWard = ViewModel.currentWard;
+                                                var ward = ViewModel.currentWard;
                                                 // The slot is taken from the ward's entry slot, not
                                                 // from ViewModel.SlotId, and it must parse as an
                                                 // integer.
-                                                int SlotId = int.Parse(CurWard.EntrySlot.pkDMTFrequencyWardsId);
+                                                int SlotId = int.Parse(ward.EntrySlot.pkDMTFrequencyWardsId);
 
                                                 RunOnUiThread(() =>
                                                                 {
@@ -868,9 +862,9 @@ If the issue still exist , contact your IT administrator for help"));
 
                                                                     intent.PutExtra("ReadOnly" , true);
                                                                     intent.PutExtra("curDueDate" , ViewModel.dueDate.Ticks);
-                                                                    intent.PutExtra("curWardID" , CurWard.pkWardId);
+                                                                    intent.PutExtra("curWardID" , ward.pkWardId);
                                                                     intent.PutExtra("AuditType" , ViewModel.AuditType);
-                                                                    intent.PutExtra("currentWardName" , CurWard.wardName);
+                                                                    intent.PutExtra("currentWardName" , ward.wardName);
                                                                     intent.PutExtra("SlotId" , SlotId);
                                                                     intent.PutExtra("PreviewMode" , true);
 
@@ -896,18 +890,17 @@ If the issue still exist , contact your IT administrator for help"));
                 {
                 await Task.Factory.StartNew(async () =>
                                             {
-                                                // If the row's ID has no matching ward area, _tmp is
+                                                // If the row's ID has no matching ward area, area is
                                                 // null and the null is serialised as it is. Duplicate
                                                 // IDs make SingleOrDefault throw.
-                                                var _tmp = ViewModel.mWardArea.Where(X => X.pkWardAreaId == model.Id).SingleOrDefault();
+                                                var area = ViewModel.mWardArea.Where(X => X.pkWardAreaId == model.Id).SingleOrDefault();
                                                 if ( AppConfigurations.SynchType == AppConfigurations.eCAMSyncronisation.Optimised )
                                                     {
-                                                    var tmp = await ViewModel.LoadAreaWithQuestionData(_tmp).ConfigureAwait(false);
-                                                    _tmp = tmp;
+                                                    area = await ViewModel.LoadAreaWithQuestionData(area).ConfigureAwait(false);
                                                     }
 
 
-                                                CompressedAreaData = ViewModel.CompressByteArray(JsonSerializerHelper.SerializeObject(_tmp));
+                                                CompressedAreaData = ViewModel.CompressByteArray(JsonSerializerHelper.SerializeObject(area));
                                             }).Unwrap();
                 }
             catch ( Exception )
@@ -990,7 +983,7 @@ If the issue still exist , contact your IT administrator for help"));
 
         /// <summary>
         /// These numbers are stored as strings in ListItem.Status and as integers in lstStatus.
-        /// Skipped is 2 and Incomplete is 3, so SignOff's check for 3 depends on this order.
+        /// Skipped is 2 and Incomplete is 3, the numbers AreaViewModel gives each room.
         /// </summary>
         private enum Status
             {

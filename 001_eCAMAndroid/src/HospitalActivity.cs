@@ -21,7 +21,7 @@ namespace eCAM.Android
         {
         public const int MENU_SYNCHRONISE = 1;
 
-        ListViewAdapter tSource;
+        ListViewAdapter listAdapter;
         TextView txtHeaderPath;
         TextView txtPeriods;
 
@@ -57,9 +57,9 @@ namespace eCAM.Android
                                             {
                                                 txtHeaderPath.Text = ZoneActivity.HeaderPathText();
                                                 txtPeriods.Text = ZoneActivity.PeriodsText(ViewModel.curDates);
-                                                tSource = new ListViewAdapter(ZoneActivity.CountRows(rows) , true);
-                                                tSource.ItemClick += OnItemRowClick;
-                                                _recyclerView.SetAdapter(tSource);
+                                                listAdapter = new ListViewAdapter(ZoneActivity.CountRows(rows) , true);
+                                                listAdapter.ItemClick += OnItemRowClick;
+                                                _recyclerView.SetAdapter(listAdapter);
                                                 HideHUD();
                                                 if ( rows.Count == 0 )
                                                     ShowAlertOk("No hospitals are available in this zone for your user.");

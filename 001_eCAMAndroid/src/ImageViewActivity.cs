@@ -17,7 +17,7 @@ namespace eCAM.Android
             SetContentView(Resource.Layout.image_view);
 
             string imageData = Intent.GetStringExtra("ImageData");
-            byte[] bytes = string.IsNullOrEmpty(imageData) ? new byte[0] : global::Android.Util.Base64.Decode(imageData , 0);
+            byte[] bytes = string.IsNullOrEmpty(imageData) ? new byte[0] : global::Android.Util.Base64.Decode(imageData , global::Android.Util.Base64Flags.Default);
             FindViewById<ImageView>(Resource.Id.imgLarge).SetImageBitmap(BitmapFactory.DecodeByteArray(bytes , 0 , bytes.Length));
             }
     }

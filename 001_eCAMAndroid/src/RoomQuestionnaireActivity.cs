@@ -42,7 +42,7 @@ namespace eCAM.Android
         static readonly string[] TeamNames = { "Facilities", "Estates", "Nursing", "Environmental", "Porters", "Beds" };
 
         List<RoomQuestionnaireParams> cells;
-        ListViewAdapter tSource;
+        ListViewAdapter listAdapter;
         int curQuestion = -1;
         int captureQuestion;
         string captureTeam;
@@ -87,9 +87,9 @@ namespace eCAM.Android
 
             _layoutManager = new LinearLayoutManager(this);
             getInterfaceViews();
-            tSource = new ListViewAdapter(new List<ListItem>() , true);
-            tSource.ItemClick += (sender , e) => ShowQuestion(e);
-            _recyclerView.SetAdapter(tSource);
+            listAdapter = new ListViewAdapter(new List<ListItem>() , true);
+            listAdapter.ItemClick += (sender , e) => ShowQuestion(e);
+            _recyclerView.SetAdapter(listAdapter);
 
             FindViewById<Button>(Resource.Id.btnQuestionDone).Click += (sender , e) => ShowList();
             FindViewById<Button>(Resource.Id.btnSaveRoom).Click += (sender , e) => Save();
@@ -194,8 +194,8 @@ namespace eCAM.Android
         void ShowList ()
             {
             curQuestion = -1;
-            tSource.Items = cells.Select((q , i) => new ListItem() { Id = i.ToString() , Name = q.strTitle , Status = StatusOf(q) }).ToList();
-            tSource.NotifyDataSetChanged();
+            listAdapter.Items = cells.Select((q , i) => new ListItem() { Id = i.ToString() , Name = q.strTitle , Status = StatusOf(q) }).ToList();
+            listAdapter.NotifyDataSetChanged();
             _recyclerView.Visibility = ViewStates.Visible;
             FindViewById(Resource.Id.llRoomButtons).Visibility = ViewStates.Visible;
             FindViewById(Resource.Id.llQuestion).Visibility = ViewStates.Gone;

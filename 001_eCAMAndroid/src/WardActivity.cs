@@ -22,7 +22,7 @@ namespace eCAM.Android
 	[Activity(Label = "Wards")]
     public class WardActivity : ActivityContoller<WardViewModel>
         {
-        ListViewAdapter tSource;
+        ListViewAdapter listAdapter;
         TextView txtHeaderPath;
         /// <summary>
         /// Parallel to the adapter's rows; the group titles are info elements.
@@ -76,24 +76,24 @@ namespace eCAM.Android
                             if ( ViewModel.getValidationRoles() )
                                 groups.Add(new KeyValuePair<string, List<WardsAuditDataType>>("Validations" , ViewModel.Validation));
 
-                            var _rows = new List<WardsAuditDataType>();
+                            var loadedRows = new List<WardsAuditDataType>();
                             foreach ( var group in groups.Where(x => x.Value.Any()) )
                                 {
-                                _rows.Add(new WardsAuditDataType(DateTime.MinValue , false , group.Key , null , null) { isInfoElement = true });
-                                _rows.AddRange(group.Value);
+                                loadedRows.Add(new WardsAuditDataType(DateTime.MinValue , false , group.Key , null , null) { isInfoElement = true });
+                                loadedRows.AddRange(group.Value);
                                 }
                             RunOnUiThread(() =>
                                             {
-                                                rows = _rows;
+                                                rows = loadedRows;
                                                 txtHeaderPath.Text = ZoneActivity.HeaderPathText();
-                                                tSource = new ListViewAdapter(rows.Select(x => new ListItem()
+                                                listAdapter = new ListViewAdapter(rows.Select(x => new ListItem()
                                                                                                  {
                                                                                                  Id = x.Ward?.pkWardId ,
                                                                                                  Name = x.AuditTitle ,
                                                                                                  Status = x.WardCompleted ? "1" : "0"
                                                                                                  }).ToList() , true);
-                                                tSource.ItemClick += OnItemRowClick;
-                                                _recyclerView.SetAdapter(tSource);
+                                                listAdapter.ItemClick += OnItemRowClick;
+                                                _recyclerView.SetAdapter(listAdapter);
                                                 HideHUD();
                                                 if ( rows.Count == 0 )
                                                     ShowAlertOk("No wards are available for auditing in this hospital.");

@@ -23,7 +23,7 @@ namespace eCAM.Android
         {
         public const int MENU_SYNCHRONISE = 1;
 
-        ListViewAdapter tSource;
+        ListViewAdapter listAdapter;
         TextView txtHeaderPath;
         TextView txtPeriods;
 
@@ -52,9 +52,9 @@ namespace eCAM.Android
                                             {
                                                 txtHeaderPath.Text = HeaderPathText();
                                                 txtPeriods.Text = PeriodsText(dates);
-                                                tSource = new ListViewAdapter(CountRows(rows) , true);
-                                                tSource.ItemClick += OnItemRowClick;
-                                                _recyclerView.SetAdapter(tSource);
+                                                listAdapter = new ListViewAdapter(CountRows(rows) , true);
+                                                listAdapter.ItemClick += OnItemRowClick;
+                                                _recyclerView.SetAdapter(listAdapter);
                                                 HideHUD();
                                                 if ( rows.Count == 0 )
                                                     ShowAlertOk("No zones are available for your user. Try to 'Load Configuration Data' from the login screen and try again.");

@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
-// Proxy of the trust's Hierarchy.asmx (SOAP 1.1, document/literal, wrapped, namespace http://tempuri.org/),
-// in the generated style of SynchReference/Synch.cs. The operations (SOAP action http://tempuri.org/<operation>;
+// Proxy of the trust's Hierarchy.asmx (SOAP 1.1, document/literal, wrapped, namespace http://tempuri.org/).
+// The operations (SOAP action http://tempuri.org/<operation>;
 // parameters in order, as XML element names; trustId, appId: xs:int; hospitalId: xs:string;
 // base64[] = <base64Binary> items inside the <operation>Result element, byte[] = base64 text of it):
 //   GetHierarchy                                 (trustId) -> base64[]

@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
 // Results of HierarchyTest, GetSegmentWards, GetHierarchy2, GetHierarchyForHospitalIdOnlyHospitals1 and the
-// Logs* operations: no code calls these operations, so their types are assumed (string / base64[]).
+// Logs* operations, which the app does not call (string / base64[]).
 
 namespace eCAM.Android.HierarchyReference {
     

@@ -53,8 +53,7 @@ namespace eCAM.Android.ListViewAdapters
         {
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.country_item_cell, parent, false);
 
-            CheckList_ViewHolder ViewHolder = new CheckList_ViewHolder(itemView, OnClick);
-            return ViewHolder;
+            return new CheckList_ViewHolder(itemView, OnClick);
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
@@ -62,17 +61,17 @@ namespace eCAM.Android.ListViewAdapters
             var ViewHolder = holder as CheckList_ViewHolder;
 
             // The view holder is recycled, so every branch below must set both the alpha and the
-            // icon background, or a previous row's state would show through.
-            CheckBox_ListItem carItem = Items[position];
+            // icon background, or a previous row'note state would show through.
+            CheckBox_ListItem item = Items[position];
 
-            ViewHolder.NameTextView.Text = carItem.Title;
-            bool bImage = carItem.Icon != null;
-            ViewHolder.NameTextView.Alpha = carItem.Disabled ? .5f : 1;
+            ViewHolder.NameTextView.Text = item.Title;
+            bool hasIcon = item.Icon != null;
+            ViewHolder.NameTextView.Alpha = item.Disabled ? .5f : 1;
 
 
-            if (!bImage)
+            if (!hasIcon)
             {
-                if (carItem.Selected)
+                if (item.Selected)
                 {
                     ViewHolder.IconImageView.SetBackgroundResource(IMG_SELECTED);
                 }
@@ -84,23 +83,23 @@ namespace eCAM.Android.ListViewAdapters
             }
             else
             {
-                int iResId = 0;
-                // Icon holds a drawable resource id as text; if it does not parse, iResId stays 0
+                int iconResourceId = 0;
+                // Icon holds a drawable resource id as text; if it does not parse, iconResourceId stays 0
                 // and the background is cleared rather than throwing.
-                Int32.TryParse(carItem.Icon, out iResId);
-                ViewHolder.IconImageView.SetBackgroundResource(iResId);
+                Int32.TryParse(item.Icon, out iconResourceId);
+                ViewHolder.IconImageView.SetBackgroundResource(iconResourceId);
             }
 
 
             // The note is appended after the title with a leading space, and the whole span, space
             // included, takes the colour. ParseColor throws if PostStringDescription_Color is not
             // a valid colour string.
-            if (!String.IsNullOrEmpty(carItem.PostStringDescription_Spannable))
+            if (!String.IsNullOrEmpty(item.PostStringDescription_Spannable))
             {
-                global::Android.Graphics.Color ClrOut = global::Android.Graphics.Color.ParseColor(carItem.PostStringDescription_Color);
-                var s = new global::Android.Text.SpannableString(" "+carItem.PostStringDescription_Spannable);
-                s.SetSpan(new ForegroundColorSpan(ClrOut), 0, s.Length(), SpanTypes.ExclusiveExclusive);
-                ViewHolder.NameTextView.Append(s);
+                global::Android.Graphics.Color noteColour = global::Android.Graphics.Color.ParseColor(item.PostStringDescription_Color);
+                var note = new global::Android.Text.SpannableString(" "+item.PostStringDescription_Spannable);
+                note.SetSpan(new ForegroundColorSpan(noteColour), 0, note.Length(), SpanTypes.ExclusiveExclusive);
+                ViewHolder.NameTextView.Append(note);
             }
         }
 

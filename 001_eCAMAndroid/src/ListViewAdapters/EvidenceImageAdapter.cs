@@ -61,18 +61,15 @@ public class EvidenceImageAdapter : CheckBoxItemAdapter
                 case 0:
                     View capture = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.capture_image_cell, parent, false);
 
-                    EvidenceCapture_ViewHolder holdercapture = new EvidenceCapture_ViewHolder(capture, OnClick);
-                    return holdercapture;
+                    return new EvidenceCapture_ViewHolder(capture, OnClick);
                 case 1:
                     View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.verify_image_cell, parent, false);
 
-                    EvicenceImage_ViewHolder ViewHolder = new EvicenceImage_ViewHolder(itemView, OnClick);
-                    return ViewHolder;
+                    return new EvicenceImage_ViewHolder(itemView, OnClick);
                 default:
                     View defaultview = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.capture_image_cell, parent, false);
 
-                    EvidenceCapture_ViewHolder defaultholder = new EvidenceCapture_ViewHolder(defaultview, OnClick);
-                    return defaultholder;
+                    return new EvidenceCapture_ViewHolder(defaultview, OnClick);
             }            
         }
 
@@ -100,8 +97,8 @@ public class EvidenceImageAdapter : CheckBoxItemAdapter
             ViewHolder.CapturedDateTextView.Text = String.Format("Date Captured:\n{0}", imageEvidence.CapturedDate.ToString("dd MMMM yyyy HH:mm"));
             if (imageEvidence != null && !String.IsNullOrEmpty(imageEvidence.Data))
             {
-                Bitmap StpImage = Base64ToBitmap(imageEvidence.Data);
-                ViewHolder.ThumbnailImageView.SetImageBitmap(StpImage);
+                Bitmap thumbnail = Base64ToBitmap(imageEvidence.Data);
+                ViewHolder.ThumbnailImageView.SetImageBitmap(thumbnail);
                 ViewHolder.ThumbnailImageView.Visibility = ViewStates.Visible;
                 ViewHolder.ViewLargeImageTextView.Visibility = ViewStates.Visible;
             }
@@ -127,10 +124,10 @@ public class EvidenceImageAdapter : CheckBoxItemAdapter
 
         void ViewLargeImageTextView_Click(object sender, EventArgs e)
         {
-            var sndr = sender as TextView;
+            var view = sender as TextView;
             // The holder is read from the view's Tag and the position from AdapterPosition at
             // click time, so the index is still correct after earlier rows have been removed.
-            var ViewHolder = (sndr as View).Tag as EvicenceImage_ViewHolder;
+            var ViewHolder = view.Tag as EvicenceImage_ViewHolder;
 
             int position = ViewHolder.AdapterPosition;
             var checkItem = Items[position];
@@ -147,21 +144,21 @@ public class EvidenceImageAdapter : CheckBoxItemAdapter
 
         void DeleteImageView_Click(object sender, EventArgs e)
         {
-            var sndr = sender as ImageView;
-            var ViewHolder = (sndr as View).Tag as EvicenceImage_ViewHolder;
+            var view = sender as ImageView;
+            var ViewHolder = view.Tag as EvicenceImage_ViewHolder;
 
             int position = ViewHolder.AdapterPosition;
             var checkItem = Items[position];
             // This cast needs pkItemId to hold a boxed Guid; any other id type throws here.
-            Guid imgguid = (Guid)checkItem.pkItemId;
+            Guid imageId = (Guid)checkItem.pkItemId;
 
             // Deletion happens only when the host is exactly RoomQuestionnaireActivity; with any
             // other host a tap on delete does nothing.
             if (Controller.GetType() == typeof(RoomQuestionnaireActivity))
             {
                 Items.RemoveAt(position);
-                RoomQuestionnaireActivity Accommodation_evidence = Controller as RoomQuestionnaireActivity;
-                Accommodation_evidence.DiscardImage(imgguid);
+                RoomQuestionnaireActivity questionnaire = Controller as RoomQuestionnaireActivity;
+                questionnaire.DiscardImage(imageId);
                 // NotifyItemRemoved is used instead of a full refresh so the list animates, and
                 // the index must be the one removed from Items just above.
                 NotifyItemRemoved(position);
@@ -175,9 +172,9 @@ public class EvidenceImageAdapter : CheckBoxItemAdapter
 
         public Bitmap Base64ToBitmap(string base64String)
         {
-            // Flag 0 is Base64.Default. DecodeByteArray returns null for bytes it cannot decode,
-            // which leaves the thumbnail empty.
-            byte[] base64bytes = global::Android.Util.Base64.Decode(base64String, 0);
+            // DecodeByteArray returns null for bytes it cannot decode, which leaves the thumbnail
+            // empty.
+            byte[] base64bytes = global::Android.Util.Base64.Decode(base64String, global::Android.Util.Base64Flags.Default);
             return BitmapFactory.DecodeByteArray(base64bytes, 0, base64bytes.Length);
             
         }
@@ -190,12 +187,11 @@ public class EvidenceImageAdapter : CheckBoxItemAdapter
             if (position > 0)
                 return;
 
-            // Count > 1 means the capture entry plus at least one photo, so SingleOnly mode blocks
+            // Count > 1 means the capture entry plus at least one photo, so Single mode blocks
             // a second capture.
             if (AppConfigurations.EvidenceCaptureType == AppConfigurations.eCAMEvidenceCapture.Single && Items.Count > 1)
             {
-                RoomQuestionnaireActivity ctrl = this.Controller as RoomQuestionnaireActivity;
-                ctrl.ShowAlertOk("Only one evidence per rectification group is alowed.");
+                (Controller as RoomQuestionnaireActivity).ShowAlertOk("Only one evidence per rectification group is alowed.");
                 return;
             }
 

@@ -27,7 +27,7 @@ namespace eCAM.Android.Services
         const int NotificationId = 149515;
         static bool ChannelCreated = false;
 
-        private Core.PCLTimer _pageTimer;
+        private Core.PCLTimer _inactivityTimer;
 
         IBinder binder;
         WifiManager wifiManager;
@@ -87,7 +87,7 @@ namespace eCAM.Android.Services
         {
             // A destroyed service (stopped, or swiped away from recents) leaves no inactivity
             // callback and no lock behind.
-            _pageTimer?.Dispose();
+            _inactivityTimer?.Dispose();
             ReleaseWifiLock();
             ReleaseWakeLock();
             base.OnDestroy();
@@ -112,12 +112,12 @@ namespace eCAM.Android.Services
 
         private void ResetTimer()
         {
-            if (_pageTimer != null)
-                _pageTimer.Dispose();
+            if (_inactivityTimer != null)
+                _inactivityTimer.Dispose();
 
             // Disposing first leaves only one inactivity callback pending. Each reset restarts the
             // full SessionTimeoutInSeconds, even if no Start was received.
-            _pageTimer = new Core.PCLTimer(InvokeTimerCallBack, SessionTimeoutInSeconds);
+            _inactivityTimer = new Core.PCLTimer(InvokeTimerCallBack, SessionTimeoutInSeconds);
         }
 
         private void StopService()
@@ -125,8 +125,8 @@ namespace eCAM.Android.Services
             Console.WriteLine("Service Stoped");
             Core.DataManager.Instance.saveErrorLog("Service Stoped");
 
-            if (_pageTimer != null)
-                _pageTimer.Dispose();
+            if (_inactivityTimer != null)
+                _inactivityTimer.Dispose();
 
             ReleaseWifiLock();
             ReleaseWakeLock();
@@ -151,8 +151,7 @@ namespace eCAM.Android.Services
         {
             // This is the literal action "CacheNullAction", not the namespaced constant, so
             // receivers must register for this exact string.
-            var intent = new Intent("CacheNullAction");
-            SendBroadcast(intent);
+            SendBroadcast(new Intent("CacheNullAction"));
         }
 
         #region Notification
@@ -192,7 +191,7 @@ namespace eCAM.Android.Services
             // The channel is created once per process, and the static flag keeps that across
             // service instances. On the first call on API 26+ the sound and vibration branch below
             // is skipped.
-            if ((int)Build.VERSION.SdkInt >= 26 && !ChannelCreated)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O && !ChannelCreated)
             {
                 NotificationChannel notificationChannel = new NotificationChannel(Channel_ID, Channel_Name, NotificationImportance.Low);
                 notificationChannel.EnableLights(true);
@@ -218,11 +217,11 @@ namespace eCAM.Android.Services
         #region WakeLock and WifiLock
         private void AquireWakeLock()
         {
-            PowerManager p = (PowerManager)GetSystemService(Context.PowerService);
+            PowerManager powerManager = (PowerManager)GetSystemService(Context.PowerService);
             // A partial wake lock keeps the CPU running with the screen off. A second Start
             // releases the first one before it is replaced.
             ReleaseWakeLock();
-            wakeLock = p.NewWakeLock(WakeLockFlags.Partial, "PartialWakeLockTag");
+            wakeLock = powerManager.NewWakeLock(WakeLockFlags.Partial, "PartialWakeLockTag");
             wakeLock.Acquire();
         }
 

@@ -166,10 +166,9 @@ namespace eCAM.Android.Views
         {
             if (_recyclerView.GetAdapter() != null)
             {
-                CheckBoxItemAdapter ItemSelectedAdapter = _recyclerView.GetAdapter() as CheckBoxItemAdapter;
                 // This returns the adapter's live list, not a copy, so changes to it show up in
                 // the adapter.
-                return ItemSelectedAdapter.Items;
+                return (_recyclerView.GetAdapter() as CheckBoxItemAdapter).Items;
             }
             else
             {
@@ -182,9 +181,7 @@ namespace eCAM.Android.Views
         public CheckBox_ListItem GetSelectedItem()
         {
             // SingleOrDefault throws if more than one item is marked Selected.
-            var SelectedItem = GetAdapterItems().SingleOrDefault(x => x.Selected == true); ;
-
-            return SelectedItem;
+            return GetAdapterItems().SingleOrDefault(x => x.Selected == true);
         }
 
 
@@ -203,20 +200,20 @@ namespace eCAM.Android.Views
             {
                 if (SelectedItemId is Int64 || typeof(Tkey) == typeof(Int64?))
                 {
-                    var lstintitems = (Int64?)(object)SelectedItemId;
-                    Items = this.GetCheckboxsFromListView<T, Tkey>(lstItems, (lstintitems));
+                    var selectedId = (Int64?)(object)SelectedItemId;
+                    Items = this.GetCheckboxsFromListView<T, Tkey>(lstItems, selectedId);
                 }
 
                 if (SelectedItemId is Guid || typeof(Tkey) == typeof(Guid?))
                 {
-                    var lstguiditems = (Guid?)(object)SelectedItemId;
-                    Items = this.GetCheckboxsFromListView<T, Tkey>(lstItems, (lstguiditems));
+                    var selectedId = (Guid?)(object)SelectedItemId;
+                    Items = this.GetCheckboxsFromListView<T, Tkey>(lstItems, selectedId);
                 }
 
                 if (SelectedItemId is string || typeof(Tkey) == typeof(string))
                 {
-                    var lstguiditems = (string)(object)SelectedItemId;
-                    Items = this.GetCheckboxsFromListView<T, Tkey>(lstItems, (lstguiditems));
+                    var selectedId = (string)(object)SelectedItemId;
+                    Items = this.GetCheckboxsFromListView<T, Tkey>(lstItems, selectedId);
                 }
             }
             catch (Exception)
@@ -242,15 +239,15 @@ namespace eCAM.Android.Views
 
             foreach (IItemSecection<Tkey> Item in lstItems)
             {
-                var cbl_item = new CheckBox_ListItem()
+                var checkItem = new CheckBox_ListItem()
                 {
                     Title = Item.CheckItemName,
                     pkItemId = (String)(object)Item.Id,
                     Container = Item
                 };
                 if (SelectedItem != null && (String)(object)SelectedItem.Id == (String)(object)Item.Id)
-                    cbl_item.Selected = true;
-                Items.Add(cbl_item);
+                    checkItem.Selected = true;
+                Items.Add(checkItem);
             }
             return Items;
 
@@ -269,15 +266,15 @@ namespace eCAM.Android.Views
 
             foreach (IItemSecection<Tkey> Item in lstItems)
             {
-                var cbl_item = new CheckBox_ListItem()
+                var checkItem = new CheckBox_ListItem()
                 {
                     Title = Item.CheckItemName,
                     pkItemId = (Guid)(object)Item.Id,
                     Container = Item
                 };
                 if (SelectedItem != null && (Guid)(object)SelectedItem.Id == (Guid)(object)Item.Id)
-                    cbl_item.Selected = true;
-                Items.Add(cbl_item);
+                    checkItem.Selected = true;
+                Items.Add(checkItem);
             }
             return Items;
 
@@ -293,20 +290,20 @@ namespace eCAM.Android.Views
             // Convert.ToInt64 widens any numeric Id, so Int32 ids also match, for example Id 5
             // matches a SelectedItemId of 5L.
             var SelectedItem = SelectedItemId != null
-                ? lstItems.SingleOrDefault(x => Convert.ToInt64((object)x.Id) == SelectedItemId)
+                ? lstItems.SingleOrDefault(x => Convert.ToInt64(x.Id) == SelectedItemId)
                 : null; 
 
             foreach (IItemSecection<Tkey> Item in lstItems)
             {
-                var cbl_item = new CheckBox_ListItem()
+                var checkItem = new CheckBox_ListItem()
                 {
                     Title = Item.CheckItemName,
-                    pkItemId = Convert.ToInt64((object)Item.Id),
+                    pkItemId = Convert.ToInt64(Item.Id),
                     Container = Item
                 };
-                if (SelectedItem != null && Convert.ToInt64((object)SelectedItem.Id) == Convert.ToInt64((object)Item.Id))
-                    cbl_item.Selected = true;
-                Items.Add(cbl_item);
+                if (SelectedItem != null && Convert.ToInt64(SelectedItem.Id) == Convert.ToInt64(Item.Id))
+                    checkItem.Selected = true;
+                Items.Add(checkItem);
             }
             return Items;
 
