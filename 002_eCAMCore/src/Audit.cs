@@ -54,7 +54,7 @@ namespace eCAM.Core
             {
                 // An empty name gives an empty signature and an empty file name. A null entry in
                 // ImagesNames leaves both as "", not null.
-                signatureService = ((!string.IsNullOrEmpty(inputReport.ImagesNames[0])) ? ic.ToByteArray(inputReport.ImagesNames[0] + ".jpg") : "");
+                signatureService = ((!string.IsNullOrEmpty(inputReport.ImagesNames[0])) ? ic.ToBase64String(inputReport.ImagesNames[0] + ".jpg") : "");
                 FileNameSignatureService = !string.IsNullOrEmpty(inputReport.ImagesNames[0]) ? (inputReport.ImagesNames[0] + ".jpg") : "";
             }
             this.nameCleaning = inputReport.CleaningServiceProv;
@@ -65,7 +65,7 @@ namespace eCAM.Core
             }
             else
             {
-                this.signatureCleaning = ((!string.IsNullOrEmpty(inputReport.ImagesNames[1])) ? ic.ToByteArray(inputReport.ImagesNames[1] + ".jpg") : "");
+                this.signatureCleaning = ((!string.IsNullOrEmpty(inputReport.ImagesNames[1])) ? ic.ToBase64String(inputReport.ImagesNames[1] + ".jpg") : "");
                 FileNameSignatureCleaning = !string.IsNullOrEmpty(inputReport.ImagesNames[1]) ? (inputReport.ImagesNames[1] + ".jpg") : "";
             }
             this.nameMgmnt = inputReport.ManagmentRepresentative;
@@ -76,7 +76,7 @@ namespace eCAM.Core
             }
             else
             {
-                this.signatureMgmnt = ((!string.IsNullOrEmpty(inputReport.ImagesNames[2])) ? ic.ToByteArray(inputReport.ImagesNames[2] + ".jpg") : "");
+                this.signatureMgmnt = ((!string.IsNullOrEmpty(inputReport.ImagesNames[2])) ? ic.ToBase64String(inputReport.ImagesNames[2] + ".jpg") : "");
                 FileNameSignatureMgmnt = !string.IsNullOrEmpty(inputReport.ImagesNames[2]) ? (inputReport.ImagesNames[2] + ".jpg") : "";
             }
             this.namePeer = inputReport.PeerReview;
@@ -87,7 +87,7 @@ namespace eCAM.Core
             }
             else
             {
-                this.signaturePeer = ((!string.IsNullOrEmpty(inputReport.ImagesNames[3])) ? ic.ToByteArray(inputReport.ImagesNames[3] + ".jpg") : "");
+                this.signaturePeer = ((!string.IsNullOrEmpty(inputReport.ImagesNames[3])) ? ic.ToBase64String(inputReport.ImagesNames[3] + ".jpg") : "");
                 FileNameSignaturePeer = !string.IsNullOrEmpty(inputReport.ImagesNames[3]) ? (inputReport.ImagesNames[3] + ".jpg") : "";
             }
             this.namePublic = inputReport.PublicInvolvment;
@@ -98,7 +98,7 @@ namespace eCAM.Core
             }
             else
             {
-                this.signaturePublic = ((!string.IsNullOrEmpty(inputReport.ImagesNames[4])) ? ic.ToByteArray(inputReport.ImagesNames[4] + ".jpg") : "");
+                this.signaturePublic = ((!string.IsNullOrEmpty(inputReport.ImagesNames[4])) ? ic.ToBase64String(inputReport.ImagesNames[4] + ".jpg") : "");
                 FileNameSignaturePublic = !string.IsNullOrEmpty(inputReport.ImagesNames[4]) ? (inputReport.ImagesNames[4] + ".jpg") : "";
             }
             this.comments = inputReport.GeneralComments;

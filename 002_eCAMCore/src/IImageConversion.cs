@@ -3,10 +3,10 @@ using System;
 namespace eCAM.Core
 {
     /// <summary>
-    /// Despite its name, this method returns a String, not a byte array.
+    /// ToBase64String returns the image file's bytes as base64 text.
     /// </summary>
     public interface IImageConversion
     {
-        String ToByteArray(String imagePath);
+        String ToBase64String(String imagePath);
     }
 }

@@ -14,7 +14,7 @@ namespace eCAM.Android.Platform
         /// A relative path is taken from the app's files folder; a missing file gives "", as a
         /// missing name does for the callers.
         /// </summary>
-        public String ToByteArray(String imagePath)
+        public String ToBase64String(String imagePath)
         {
             string path = Path.Combine(GenericMethods.FilesDir, imagePath);
             if (!File.Exists(path))

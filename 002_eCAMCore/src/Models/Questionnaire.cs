@@ -102,11 +102,11 @@ namespace eCAM.Core.Models
             // empty signature.
             IImageConversion imageConversionHelper = (IImageConversion)ServiceContainer.Resolve(typeof(IImageConversion));
             // The ".jpg" suffix is added here, so callers pass base names without an extension.
-            signatureService = !string.IsNullOrEmpty(ImagesNames[0]) ? imageConversionHelper.ToByteArray(ImagesNames[0] + ".jpg") : "";
-            signatureCleaning = !string.IsNullOrEmpty(ImagesNames[1]) ? imageConversionHelper.ToByteArray(ImagesNames[1] + ".jpg") : "";
-            signatureMgmnt = !string.IsNullOrEmpty(ImagesNames[2]) ? imageConversionHelper.ToByteArray(ImagesNames[2] + ".jpg") : "";
-            signaturePeer = !string.IsNullOrEmpty(ImagesNames[3]) ? imageConversionHelper.ToByteArray(ImagesNames[3] + ".jpg") : "";
-            signaturePublic = !string.IsNullOrEmpty(ImagesNames[4]) ? imageConversionHelper.ToByteArray(ImagesNames[4] + ".jpg") : "";
+            signatureService = !string.IsNullOrEmpty(ImagesNames[0]) ? imageConversionHelper.ToBase64String(ImagesNames[0] + ".jpg") : "";
+            signatureCleaning = !string.IsNullOrEmpty(ImagesNames[1]) ? imageConversionHelper.ToBase64String(ImagesNames[1] + ".jpg") : "";
+            signatureMgmnt = !string.IsNullOrEmpty(ImagesNames[2]) ? imageConversionHelper.ToBase64String(ImagesNames[2] + ".jpg") : "";
+            signaturePeer = !string.IsNullOrEmpty(ImagesNames[3]) ? imageConversionHelper.ToBase64String(ImagesNames[3] + ".jpg") : "";
+            signaturePublic = !string.IsNullOrEmpty(ImagesNames[4]) ? imageConversionHelper.ToBase64String(ImagesNames[4] + ".jpg") : "";
         }
     }
 }
