@@ -124,18 +124,18 @@ namespace eCAM.Android
         void SelectHospital (List<Hospital> hospitals)
             {
             var view = LayoutInflater.Inflate(Resource.Layout.AlertFragment_2List , null);
-            var LocView = view.FindViewById<ItemSelectionView>(Resource.Id.aletFragment2List_View1);
-            LocView.SetAdapterItems(LocView.GetCheckboxItems<Hospital, string>(hospitals , Synch.SelectedHospital?.hospitalCode ?? string.Empty));
-            LocView.SetTitle("Select Hospital");
+            var selectionView = view.FindViewById<ItemSelectionView>(Resource.Id.aletFragment2List_View1);
+            selectionView.SetAdapterItems(selectionView.GetCheckboxItems<Hospital, string>(hospitals , Synch.SelectedHospital?.hospitalCode ?? string.Empty));
+            selectionView.SetTitle("Select Hospital");
 
             var alertDialogBuilder = new global::Android.Support.V7.App.AlertDialog.Builder(this);
             alertDialogBuilder.SetCancelable(false);
             alertDialogBuilder.SetView(view);
             Dialog = alertDialogBuilder.Create();
-            LocView.ButtonCancel.Click += (sender , e) => Dialog.Dismiss();
-            LocView.ButtonChoose.Click += (sender , e) =>
+            selectionView.ButtonCancel.Click += (sender , e) => Dialog.Dismiss();
+            selectionView.ButtonChoose.Click += (sender , e) =>
             {
-                var item = LocView.GetSelectedItem();
+                var item = selectionView.GetSelectedItem();
                 if ( item == null )
                     {
                     ShowAlertOk("Please select a hospital.");
