@@ -61,7 +61,7 @@ namespace eCAM.Android.ListViewAdapters
             var ViewHolder = holder as CheckList_ViewHolder;
 
             // The view holder is recycled, so every branch below must set both the alpha and the
-            // icon background, or a previous row'note state would show through.
+            // icon background, or a previous row's state would show through.
             CheckBox_ListItem item = Items[position];
 
             ViewHolder.NameTextView.Text = item.Title;
