@@ -571,7 +571,7 @@ namespace eCAM.Core
             string decompressedXml = mGenericMethods.decompressByteArray(input);
             XmlSerializer deserializer = new XmlSerializer(tClass);
             TextReader textReader = new StringReader(decompressedXml);
-            object deserializedObject = new object();
+            object deserializedObject;
 
             try
             {
@@ -599,7 +599,7 @@ namespace eCAM.Core
             string decompressedXml = mGenericMethods.decompressByteArray(input);
             XmlSerializer deserializer = new XmlSerializer(typeof(T));
             System.IO.TextReader textReader = new StringReader(decompressedXml);
-            object deserializedObject = new object();
+            object deserializedObject;
 
             try
             {
